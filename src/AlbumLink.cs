@@ -19,7 +19,7 @@ public class AlbumLink : MonoBehaviour
         {
             // The name must be set before the subpage is created, so the new page can read it when
             // it starts up.
-            Connection_Bridge_Index_String_Function.Connection_point_1 = this.gameObject.name;
+            Connection_Bridge_Index_String_Function.Connection_point_3 = this.gameObject.name;
             Page_And_Subpage_function.Creating_custom_SubPage_function("Prefabs/Page/AlbumPanel", "PageContainer");
             // Set after the subpage is created, which blocks further taps until something clears
             // the flag.

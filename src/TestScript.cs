@@ -60,7 +60,7 @@ public class TestScript : MonoBehaviour
                     File.Copy(myFolderLocation_1, myFolderLocation_2);
 
                 }
-                catch (System.InvalidCastException)
+                catch (IOException)
                 {
                     Text.text = "bad result :myFolderLocation_1";
                 }
@@ -88,7 +88,7 @@ public class TestScript : MonoBehaviour
                     File.Copy(myFolderLocation_2, myFolderLocation_1);
 
                 }
-                catch (System.InvalidCastException)
+                catch (IOException)
                 {
 
 
@@ -114,7 +114,7 @@ public class TestScript : MonoBehaviour
                     File.Copy(myFolderLocation_2, myFolderLocation_1);
 
                 }
-                catch (System.InvalidCastException)
+                catch (IOException)
                 {
 
 

@@ -63,11 +63,10 @@ namespace belvatec
 
 
 
-            // Pitch and yaw come from the Euler angles of the first reference. The third angle is
-            // the raw quaternion z component of the second reference, a value between -1 and 1
-            // that is used as degrees.
+            // Pitch and yaw come from the Euler angles of the first reference, roll from the Euler
+            // z angle of the second reference.
             Honrizon_Device.localRotation = Quaternion.Lerp(Honrizon_Device.rotation, Quaternion.Euler(Honrizon_Assignment.GetComponent<Transform>().rotation.eulerAngles.x,
-                   Honrizon_Assignment.rotation.eulerAngles.y, Honrizon_Change_Value.rotation.z), Index * Time.deltaTime);
+                   Honrizon_Assignment.rotation.eulerAngles.y, Honrizon_Change_Value.rotation.eulerAngles.z), Index * Time.deltaTime);
 
         } //功能重複夾-結束
 

@@ -73,7 +73,7 @@ namespace belvatec
             xmlDoc.AppendChild(M_Ename);//增加節點
 
             //XML內容
-            XmlElement Ename = xmlDoc.CreateElement(Element_Valve_1);
+            XmlElement Ename = xmlDoc.CreateElement(Element_Title_1);
             Ename.InnerText = Element_Valve_1;
             M_Ename.AppendChild(Ename);
             xmlDoc.Save(Application.dataPath + "/" + Path);//路徑設定

@@ -51,9 +51,8 @@ namespace belvatec
             form.AddField(Data_Header_4, data_method_4);
             //位置
             WWW www = new WWW(url, form);
-            // Read before the yield, while the request has not finished.
-            Data_Check_Point = www.text;
             yield return www;
+            Data_Check_Point = www.text;
             // check_point holds the string "true" on error and "false" on success, and is shared
             // by all callers.
             if (www.error == null)
