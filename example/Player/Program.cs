@@ -31,7 +31,7 @@ public static class Program
             if (line.Trim().Length == 0) continue;
             Flush();
             Console.WriteLine("> " + line.Trim());
-            Command(line.Trim().Split(new[] { ' ' }, 3));
+            Command(line);
             Flush();
         }
     }
@@ -56,8 +56,10 @@ public static class Program
         last = null;
     }
 
-    static void Command(string[] w)
+    /// <summary>One typed command, as a phone would deliver it; then a frame runs.</summary>
+    public static void Command(string line)
     {
+        string[] w = line.Trim().Split(new[] { ' ' }, 3);
         string verb = w[0], name = w.Length > 1 ? w[1] : null;
         if (verb == "show" && w.Length == 1)
         {
