@@ -115,6 +115,8 @@ public static class Program
             RectTransform content = go.GetComponent<ScrollRect>().content;
             if (content != null) content.localPosition = content.localPosition + new Vector3(dx, 0, 0);
             foreach (IDragHandler h in go.GetComponents<IDragHandler>()) h.OnDrag(data);
+            // The finger lifts a frame later.
+            EngineLoop.Step();
             foreach (IPointerUpHandler h in go.GetComponents<IPointerUpHandler>()) h.OnPointerUp(data);
         }
         else if (verb == "type" && w.Length == 3)
