@@ -168,7 +168,7 @@ public static class Program
         Text text = go.GetComponent<Text>();
         if (text != null) line += " text=\"" + text.text + "\"";
         Image image = go.GetComponent<Image>();
-        if (image != null && image.sprite != null) line += " sprite=" + image.sprite.name;
+        if (image != null && image.sprite != null) line += " sprite=" + (image.sprite.name != "" ? image.sprite.name : image.sprite.texture.width + "x" + image.sprite.texture.height);
         if (image != null && image.color.ToString() != Color.white.ToString()) line += " color=" + image.color;
         Animator animator = go.GetComponent<Animator>();
         if (animator != null && animator.state != "") line += " playing=" + animator.state;
