@@ -251,7 +251,7 @@ public class HelperTests
         Assert.Equal("Row_3", shelf.GetChild(2).name);
         Object_3D_system_function.Object_3D_Creating_Object_function_6("Prefab/Game_Object/Cube", "Shelf", new Vector3(5, 0, 0), Quaternion.identity);
         Assert.Equal(5, shelf.GetChild(3).localPosition.x);
-        Object_3D_system_function.Object_3D_Creating_Object_function_1_1("Sphere", Vector3.zero);
+        Object_3D_system_function.Object_3D_Creating_Object_function_1_1("Sphere", new Vector3(0, 0, 0));
         Assert.True(App.Logged("Cannot find Page:Sphere"));
         Object_3D_system_function.Object_3D_Vector_Object_function_1("Shelf", new Vector3(1, 2, 3));
         Object_3D_system_function.Object_3D_Vector_Object_function_2("Shelf", new Vector3(0, 90, 0));

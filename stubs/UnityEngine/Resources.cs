@@ -24,8 +24,6 @@ namespace UnityEngine
 
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
-
         // A missing file, or one of another kind, gives null.
         public static Object Load(string path, Type type)
         {
