@@ -34,6 +34,16 @@ static class App
         foreach (string c in commands) Program.Command(c);
     }
 
+    public static T Make<T>(string name) where T : Component { return new GameObject(name).AddComponent<T>(); }
+
+    public static GameObject Child(string name, GameObject parent, float x = 0)
+    {
+        var go = new GameObject(name);
+        go.transform.SetParent(parent.transform, false);
+        go.transform.localPosition = new Vector3(x, 0, 0);
+        return go;
+    }
+
     public static GameObject Find(string name) { return GameObject.Find(name); }
     public static string Text(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
     public static Image Image(string name) { return GameObject.Find(name).GetComponent<Image>(); }

@@ -12,24 +12,14 @@ using Xunit;
 
 public class ComponentTests
 {
-    static GameObject Child(string name, GameObject parent, float x = 0)
-    {
-        var go = new GameObject(name);
-        go.transform.SetParent(parent.transform, false);
-        go.transform.localPosition = new Vector3(x, 0, 0);
-        return go;
-    }
-
-    static Button Button(string name) { return new GameObject(name).AddComponent<Button>(); }
-
     [Fact]
     public void Slide_panel_snaps_the_nearest_item_and_advances_every_three_seconds()
     {
         App.Start(scene: false);
         var view = new GameObject("View");
-        GameObject content = Child("Content", view, -1620 + 200);
-        Child("Centre", view);
-        for (int i = 0; i < 5; i++) Child("Item_" + i, content, 540 + 1080 * i);
+        GameObject content = App.Child("Content", view, -1620 + 200);
+        App.Child("Centre", view);
+        for (int i = 0; i < 5; i++) App.Child("Item_" + i, content, 540 + 1080 * i);
         var slide = view.AddComponent<SlidePanel>();
         slide.Panel = "Content";
         slide.Centre = "Centre";
@@ -45,11 +35,11 @@ public class ComponentTests
     {
         App.Start(scene: false);
         var view = new GameObject("Carousel");
-        GameObject panel = Child("TouchPanel", view);
+        GameObject panel = App.Child("TouchPanel", view);
         var touch = view.AddComponent<Object_Touch>();
-        touch.Centre = Child("TouchCentre", view);
+        touch.Centre = App.Child("TouchCentre", view);
         touch.Panel = panel;
-        for (int i = 0; i < 4; i++) touch.Object.Add(Child("Card_" + i, panel, 1080 * i));
+        for (int i = 0; i < 4; i++) touch.Object.Add(App.Child("Card_" + i, panel, 1080 * i));
         touch.Automatic = automatic;
         touch.TimeSwipe = 2;
         return panel;
@@ -167,13 +157,13 @@ public class ComponentTests
         string dir = Directory.CreateTempSubdirectory().FullName;
         script.myFolderLocation_1 = Path.Combine(dir, "camera.jpg");
         script.myFolderLocation_2 = Path.Combine(dir, "app.jpg");
-        script.ClickButton(Button("abc_1"));
+        script.ClickButton(App.Make<Button>("abc_1"));
         Assert.Equal("this worth of th time", script.Text.text);
         File.WriteAllText(script.myFolderLocation_2, "photo");
-        script.ClickButton(Button("abc_2"));
+        script.ClickButton(App.Make<Button>("abc_2"));
         Assert.Equal("good result :myFolderLocation_2", script.Text.text);
         Assert.True(File.Exists(script.myFolderLocation_1));
-        script.ClickButton(Button("abc_2"));
+        script.ClickButton(App.Make<Button>("abc_2"));
         Assert.Equal("bad result :myFolderLocation_2", script.Text.text);
     }
 

@@ -13,20 +13,11 @@ using Xunit;
 
 public class HelperTests
 {
-    static T Make<T>(string name) where T : Component { return new GameObject(name).AddComponent<T>(); }
-
     static GameObject At(string name, float x, float y = 0, float z = 0)
     {
         var go = new GameObject(name);
         go.transform.position = new Vector3(x, y, z);
         return go;
-    }
-
-    static Transform Under(string name, GameObject parent)
-    {
-        var go = new GameObject(name);
-        go.transform.SetParent(parent.transform, false);
-        return go.transform;
     }
 
     // A Resources folder of the test's own, for the helpers that load from folders the app leaves empty.
@@ -50,7 +41,7 @@ public class HelperTests
         Assert.True(App.Logged("Cannot find Page:Prefabs/Page/Nothing"));
         Page_And_Subpage_function.Creating_SubPage_function_2("Album_Button");
         Assert.Equal("PageContainer", App.Find("Album_Button(Clone)").transform.parent.name);
-        Under("Inner", App.Find("LogoPanel(Clone)"));
+        App.Child("Inner", App.Find("LogoPanel(Clone)"));
         Page_And_Subpage_function.Creating_SubPage_function_3("BackGround", "LogoPanel(Clone)", "Inner");
         Assert.Equal("Inner", App.Find("BackGround").transform.parent.name);
         Object_2D_Control_function.Creating_position_Object_function_2("BackGround", new Vector2(30, 40));
@@ -68,7 +59,7 @@ public class HelperTests
     {
         App.Start(scene: false);
         OwnResources("XML/Levels.xml", "<Root><Group name=\"a\" size=\"1\"><Item><Leaf>deep</Leaf></Item></Group><Group name=\"b\">two</Group></Root>");
-        var shown = Make<Text>("Shown");
+        var shown = App.Make<Text>("Shown");
         Assert.Equal("Group", Resources_XML_system_function.XML_Basic_Reading("XML/Levels", "Shown", "Root", 1));
         Assert.Equal("Group\n", shown.text);
         Assert.Equal("two", Resources_XML_system_function.XML_Basic_Reading_1("XML/Levels", "Shown", "Root", 1));
@@ -112,7 +103,7 @@ public class HelperTests
         Assert.Equal(5, Resources_Mathematic_function.Creating_Increase_function(5, 5));
         float r = Resources_Mathematic_function.Random_Function_1(1, 2);
         Assert.InRange(r, 1, 2);
-        var timer = Make<Text>("Timer");
+        var timer = App.Make<Text>("Timer");
         Resources_Mathematic_function.Creating_Timer_Decrease_function("Timer", 0, 10);
         Assert.Equal("9", timer.text);
         Assert.False(Resources_Mathematic_function.Creating_Timer_Increase_function("Timer", 5, 3, 0));
@@ -166,8 +157,8 @@ public class HelperTests
     public void Sprites_and_colours_are_set_on_images_and_texts()
     {
         App.Start(scene: false);
-        var image = Make<Image>("Picture");
-        var clone = Make<Image>("Picture(Clone)");
+        var image = App.Make<Image>("Picture");
+        var clone = App.Make<Image>("Picture(Clone)");
         Sprite_and_color_Object_function.Creating_Sprite_function("ar_icon", "Picture");
         Assert.Equal("ar_icon", image.sprite.name);
         Sprite_and_color_Object_function.Creating_Sprite_function_4("ARStudioLogo/logo_inky", "Picture");
@@ -180,7 +171,7 @@ public class HelperTests
         Assert.Equal("logo_inky", image.sprite.name);
         Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("Picture", Color.black);
         Assert.Equal(0, image.color.r);
-        var text = Make<Text>("Label");
+        var text = App.Make<Text>("Label");
         Sprite_and_color_Object_function.Creating_Color_Object_Text_Method_function("Label", Color.green);
         Assert.Equal(0, text.color.b);
     }
@@ -189,8 +180,8 @@ public class HelperTests
     public void Texts_and_fields_are_read_set_appended_copied_and_compared()
     {
         App.Start(scene: false);
-        var first = Make<Text>("First");
-        var second = Make<Text>("Second");
+        var first = App.Make<Text>("First");
+        var second = App.Make<Text>("Second");
         Substaining_Text_function.Checking_Text_2("First", "a");
         Assert.Equal("ab", Substaining_Text_function.Checking_Text_3("First", "b"));
         Substaining_Text_function.Checking_Text_4("First", "c");
@@ -200,13 +191,13 @@ public class HelperTests
         Substaining_Text_function.Checking_Text_7("Second", "big", 40);
         Assert.Equal(40, second.fontSize);
         var panel = new GameObject("Panel");
-        Under("Answer", panel).gameObject.AddComponent<Text>();
+        App.Child("Answer", panel).AddComponent<Text>();
         Substaining_Text_function.Checking_Text_6("Panel", "Answer", "yes");
         Assert.Equal(1, Substaining_Text_function.Checking_result_Text("Panel", "Answer", "yes"));
         Assert.Equal(0, Substaining_Text_function.Checking_result_Text("Panel", "Answer", "no"));
         Substaining_Text_function.Checking_Subpage_Text("First", "1", "2", "3");
         Assert.Equal("123", first.text);
-        Make<InputField>("Field");
+        App.Make<InputField>("Field");
         Substaining_Text_function.Checking_Inputfield_2("Field", "typed");
         Assert.Equal("typed", Substaining_Text_function.Checking_Inputfield("Field"));
         Assert.Equal(42, Substaining_Text_function.Checking_string_to_int_Text("42"));
@@ -218,8 +209,8 @@ public class HelperTests
     {
         App.Start(scene: false);
         var panel = new GameObject("Panel");
-        Transform box = Under("Box", panel);
-        for (int i = 1; i <= 2; i++) Under("Card" + i, box.gameObject);
+        Transform box = App.Child("Box", panel).transform;
+        for (int i = 1; i <= 2; i++) App.Child("Card" + i, box.gameObject);
         new GameObject("Item_1");
         Assert.Same(panel, Object_Find_system_function.Creating_Find_Object_1("Panel"));
         Assert.Same(box, Object_Find_system_function.Creating_Find_Object_2("Panel", "Box"));
@@ -243,7 +234,7 @@ public class HelperTests
         App.Start(scene: false);
         OwnResources("Prefab/Game_Object/Cube.prefab", "Cube");
         var panel = new GameObject("Stage");
-        Transform shelf = Under("Shelf", panel);
+        Transform shelf = App.Child("Shelf", panel).transform;
         Object_3D_system_function.Object_3D_Creating_Object_function_1("Cube", 2);
         Assert.Equal(2, EngineLoop.SceneObjects.Count(o => o.name == "Cube(Clone)"));
         Object_3D_system_function.Object_3D_Creating_Object_function_2("Cube", "Row", "Stage", "Shelf", new Vector3(0, 0, 0), Quaternion.identity, 4, 1);
@@ -304,7 +295,7 @@ public class HelperTests
     public void Audio_plays_stops_mutes_and_loads()
     {
         App.Start(scene: false);
-        var audio = Make<AudioSource>("Music");
+        var audio = App.Make<AudioSource>("Music");
         Audio_function.Audio_Play_Method_function("Music");
         Audio_function.Audio_Mute_Method_function("Music", true);
         Assert.True(audio.isPlaying && audio.mute);
@@ -319,14 +310,14 @@ public class HelperTests
     public void Animations_and_movies_play_and_report_their_state()
     {
         App.Start(scene: false);
-        var animator = Make<Animator>("Dancer");
+        var animator = App.Make<Animator>("Dancer");
         Animation_and_video_function.animation_fuction_1("Dancer", "spin");
         Assert.Equal(1, Animation_and_video_function.Repeating_check_animation_function("Dancer", "spin"));
         Assert.Equal(0, Animation_and_video_function.Repeating_check_animation_function("Dancer", "idle"));
         Animation_and_video_function.animation_load_fuction_1("Dancer", "Animation/none");
         Assert.Null(animator.runtimeAnimatorController);
         Assert.Same(animator, Animation_and_video_function.animator_Find_Function("Dancer"));
-        var video = Make<VideoPlayer>("Screen");
+        var video = App.Make<VideoPlayer>("Screen");
         Animation_and_video_function.Movie_texture_function("intro", "Screen", true);
         Assert.True(video.isPlaying);
         Animation_and_video_function.Movie_texture_function_2("Screen", false);
@@ -364,19 +355,19 @@ public class HelperTests
     {
         ContentServer server = App.Server();
         App.Start(scene: false);
-        var background = Make<Renderer>("Sky");
+        var background = App.Make<Renderer>("Sky");
         EngineLoop.Run(1);
         Renderer_Method_function.Object_3D_Repeating_Background_function("Sky");
         Assert.Equal(0.5f, background.material.mainTextureOffset.x, 3);
         Assert.Equal(Control_Time_Method_Function.Time_Method_Double(), Control_Time_Method_Function.Time_Method_Double());
-        var list = new List<RectTransform> { Make<RectTransform>("P"), Make<RectTransform>("Q"), Make<RectTransform>("R") };
+        var list = new List<RectTransform> { App.Make<RectTransform>("P"), App.Make<RectTransform>("Q"), App.Make<RectTransform>("R") };
         Control_Method_Function.Sort_Control_Function(list, 1, 2);
         Assert.Equal("QRP", string.Concat(list.Select(t => t.name)));
         Control_Method_Function.Sort_Control_Function(list, 1, 3);
         Assert.Equal("PQR", string.Concat(list.Select(t => t.name)));
         int[] index = Enumerable.Range(0, 3).Select(i => Control_Method_Function.Sort_Control_Function(list, 1, 0)).ToArray();
         Assert.Equal(index[0], index[2]);
-        var touch = Make<Touch_System_folder>("Touch");
+        var touch = App.Make<Touch_System_folder>("Touch");
         touch.OnPointerDown(null);
         touch.OnDrag(null);
         Assert.Equal(new[] { "ped_2", "ped_1" }, EngineLoop.Log.Skip(EngineLoop.Log.Count - 2));
