@@ -6,10 +6,9 @@ namespace belvatec
     public class Control_Time_Method_Function : MonoBehaviour
     {
         /// <summary>
-        /// Captured once when the class is first used, so both methods return that same moment on
-        /// every call, not the current time.
+        /// Read on each call, so both methods return the current time.
         /// </summary>
-        static DateTime now = DateTime.Now;
+        static DateTime now { get { return DateTime.Now; } }
         public static string Time_Method_String()
         {
             return now.TimeOfDay.ToString();

@@ -144,7 +144,7 @@ namespace belvatec
 
         //////////////////////////Creation of 2d path Object Method /////////////////////////
 
-        public static void Creating_Tracking_2D_multiple_object_function(string Start_object, List<RectTransform> path, float Speed, int currentPoint)
+        public static void Creating_Tracking_2D_multiple_object_function(string Start_object, List<RectTransform> path, float Speed, ref int currentPoint)
         {
             //Creation of 2d path Object Method
             Transform Target_OBJ = GameObject.Find(Start_object).GetComponent<RectTransform>();
@@ -156,9 +156,8 @@ namespace belvatec
             {
                 currentPoint++;
             }
-            // currentPoint is a by-value parameter, so these changes never reach the caller. The
-            // bound also uses Capacity, not Count.
-            if (currentPoint >= path.Capacity)
+            // currentPoint is passed by ref, so the caller's index moves on; past the last point it wraps to the first.
+            if (currentPoint >= path.Count)
             {
                 currentPoint = 0;
             }
