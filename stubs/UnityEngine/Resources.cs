@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (not Unity itself): Resources.Load over the Resources folder inside
-// Application.dataPath, the plain-text prefab form, Instantiate's copy, and the asset types.
+// Application.dataPath (sounds, movies and animator controllers by name only), the plain-text prefab
+// form, Instantiate's copy, and the asset types.
 //
 // Prefab form (files ending .prefab): one object a line, children indented under their parent.
 //   Name | Component field=value; field=value | Component ...
@@ -28,13 +29,17 @@ namespace UnityEngine
         public static Object Load(string path, Type type)
         {
             string file = Path.Combine(Application.dataPath ?? "", "Resources", path);
-            foreach (string ext in new[] { ".prefab", ".png", ".jpg", ".xml", ".txt", ".json" })
+            foreach (string ext in new[] { ".prefab", ".png", ".jpg", ".xml", ".txt", ".json", ".wav", ".mp3", ".ogg", ".mp4", ".mov", ".webm", ".controller" })
             {
                 if (!File.Exists(file + ext)) continue;
                 if (!cache.TryGetValue(file + ext, out Object asset))
                 {
+                    // Sounds, movies and controllers are not decoded: the asset is its kind and its name.
                     asset = ext == ".prefab" ? Prefabs.Parse(File.ReadAllLines(file + ext), Path.GetFileName(path), file + ext)
                         : ext == ".png" || ext == ".jpg" ? Sprite.FromFile(file + ext)
+                        : ext == ".wav" || ext == ".mp3" || ext == ".ogg" ? new AudioClip { name = Path.GetFileName(path) }
+                        : ext == ".mp4" || ext == ".mov" || ext == ".webm" ? new Video.VideoClip { name = Path.GetFileName(path) }
+                        : ext == ".controller" ? new RuntimeAnimatorController { name = Path.GetFileName(path) }
                         : new TextAsset { text = File.ReadAllText(file + ext), name = Path.GetFileName(path) };
                     cache[file + ext] = asset;
                 }
