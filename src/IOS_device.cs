@@ -19,11 +19,10 @@ public class IOS_device : MonoBehaviour
 
     public void OpenCamera()
     {
-        screenShotPath =  Application.persistentDataPath + "/" + Connection_Bridge_Index_String_Function.Connection_point_5;
+        screenShotPath =  Application.persistentDataPath + "/" + Connection_Bridge_Index_String_Function.Connection_point_8;
 
-        // The method returns before the platform check unless the path names an existing
-        // directory. A file at that path does not pass this check.
-        if (!System.IO.Directory.Exists(screenShotPath))
+        // The method returns before the platform check unless the saved photo exists.
+        if (!System.IO.File.Exists(screenShotPath))
         {
             Debug.Log(" we can not find something");
             return;

@@ -76,7 +76,7 @@ public class SubPage_Social_media : MonoBehaviour
 	   // GetComponent then throws.
 	   Image Image_control = GameObject.Find("BackGround_Image").GetComponent<Image>();
        // ReadAllBytes throws if the saved photo file is missing.
-       var bytes = System.IO.File.ReadAllBytes(Application.persistentDataPath + "/" + Connection_Bridge_Index_String_Function.Connection_point_5);			
+       var bytes = System.IO.File.ReadAllBytes(Application.persistentDataPath + "/" + Connection_Bridge_Index_String_Function.Connection_point_8);			
 	   var texture = new Texture2D(Screen.width - 1,Screen.height - 1,TextureFormat.RGB24,false);
 	   texture.filterMode = FilterMode.Trilinear;
 	   // LoadImage resizes the texture to the photo's own dimensions.

@@ -5,7 +5,7 @@ using belvatec;
 
 
 /// <summary>
-/// These buttons copy the file named by Connection_point_5 between the camera folder and the
+/// These buttons copy the file named by Connection_point_8 between the camera folder and the
 /// persistent data path, and report the result in Text.
 /// </summary>
 public class TestScript : MonoBehaviour
@@ -19,10 +19,10 @@ public class TestScript : MonoBehaviour
 
     void Start()
     {
-        myFolderLocation_1 = "/storage/emulated/0/DCIM/Camera/" + Connection_Bridge_Index_String_Function.Connection_point_5;
+        myFolderLocation_1 = "/storage/emulated/0/DCIM/Camera/" + Connection_Bridge_Index_String_Function.Connection_point_8;
 
 
-        myFolderLocation_2 = Application.persistentDataPath + "/" + Connection_Bridge_Index_String_Function.Connection_point_5;
+        myFolderLocation_2 = Application.persistentDataPath + "/" + Connection_Bridge_Index_String_Function.Connection_point_8;
 
     }
 
