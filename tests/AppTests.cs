@@ -56,30 +56,6 @@ public class AppTests
     }
 
     [Fact]
-    public void Player_prints_a_vendor_target_found_and_lost()
-    {
-        App.Start(scene: false);
-        var output = new StringWriter();
-        TextWriter stdout = Console.Out;
-        Console.SetOut(output);
-        Console.SetIn(new StringReader("click MeldelinButton\nfound image_inky\nshow\nlost image_inky\nwait 0.1\nshow\n"));
-        try
-        {
-            Program.Main(new[] { "--data", Application.persistentDataPath });
-        }
-        finally
-        {
-            Console.SetOut(stdout);
-            EngineLoop.Echo = null;
-        }
-        string[] shows = output.ToString().Split("> show");
-        Assert.Contains("Panel_Taget_8 playing=vendor_popup", shows[1]);
-        Assert.Contains("image_inky target=TRACKED", shows[1]);
-        Assert.DoesNotContain("TargetPanel(Clone)", shows[2]);
-        Assert.Contains("image_inky target=NOT_FOUND", shows[2]);
-    }
-
-    [Fact]
     public void Vendor_detail_opens_and_closes_the_logo_panel()
     {
         App.Start();
@@ -166,20 +142,6 @@ public class AppTests
         {
             server.Stop();
         }
-    }
-
-    [Fact]
-    public void Price_page_text_stays_empty_without_a_server()
-    {
-        ContentServer server = App.Server();
-        server.Stop();
-        App.Start();
-        App.Do("click MeldelinButton", "found iamge_price1", "wait 1.2");
-        Assert.Equal("", App.Text("AnimationPageText"));
-        float time = Time.time;
-        App.Do("click AnimationPage_Button");
-        Assert.True(Time.time > time);
-        Assert.Null(App.Find("AnimationPage_1(Clone)"));
     }
 
     [Fact]

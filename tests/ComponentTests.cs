@@ -101,6 +101,7 @@ public class ComponentTests
         camer.pause();
         Assert.False(feed.isPlaying);
         camer.play();
+        Assert.True(feed.isPlaying);
         camer.stop();
         Assert.False(feed.isPlaying);
     }
@@ -129,12 +130,18 @@ public class ComponentTests
         Assert.True(video.isPlaying);
     }
 
+    // A photo taken as the Player takes it: its name is in Connection_point_8, the file in app storage.
+    static string TakePhoto()
+    {
+        App.Start();
+        App.Do("click MeldelinButton", "found image_ballroom", "click Capture", "wait 2", "click SaveButton");
+        return Connection_Bridge_Index_String_Function.Connection_point_8;
+    }
+
     [Fact]
     public void Saved_photo_menu_shows_the_photo_and_save_closes_it()
     {
-        App.Start();
-        ScreenCapture.CaptureScreenshot("saved.png");
-        Connection_Bridge_Index_String_Function.Connection_point_5 = "saved.png";
+        TakePhoto();
         Tracking_Method_function.Creating_Tracking_2D_menu_repeating_function("SubPage_Social_media", "SubPage_Location_1", "SubPage_Location_2", "true");
         App.Do("wait 1.1");
         Assert.Equal(1080, App.Image("BackGround_Image").sprite.texture.width);
@@ -144,41 +151,42 @@ public class ComponentTests
         Assert.Null(App.Find("SubPage_Social_media(Clone)"));
         Assert.Null(App.Find("SubPage_Location_1(Clone)"));
         Assert.NotNull(App.Find("Album_Button(Clone)"));
-        Assert.True(App.Logged(" we can not find something"));
+        Assert.False(App.Logged(" we can not find something"));
     }
 
     [Fact]
-    public void Photo_copy_reports_good_then_bad_when_the_copy_exists()
+    public void Photo_copy_moves_the_saved_photo_and_reports_good_then_bad()
     {
-        App.Start(scene: false);
+        string photo = TakePhoto();
         var script = new GameObject("Copy").AddComponent<TestScript>();
         script.Text = new GameObject("Result").AddComponent<Text>();
         EngineLoop.Step();
-        string dir = Directory.CreateTempSubdirectory().FullName;
-        script.myFolderLocation_1 = Path.Combine(dir, "camera.jpg");
-        script.myFolderLocation_2 = Path.Combine(dir, "app.jpg");
+        Assert.Equal(Application.persistentDataPath + "/" + photo, script.myFolderLocation_2);
+        Assert.Equal("/storage/emulated/0/DCIM/Camera/" + photo, script.myFolderLocation_1);
+        script.myFolderLocation_1 = Path.Combine(Directory.CreateTempSubdirectory().FullName, photo);
         script.ClickButton(App.Make<Button>("abc_1"));
         Assert.Equal("this worth of th time", script.Text.text);
-        File.WriteAllText(script.myFolderLocation_2, "photo");
         script.ClickButton(App.Make<Button>("abc_2"));
         Assert.Equal("good result :myFolderLocation_2", script.Text.text);
         Assert.True(File.Exists(script.myFolderLocation_1));
         script.ClickButton(App.Make<Button>("abc_2"));
         Assert.Equal("bad result :myFolderLocation_2", script.Text.text);
+        File.Delete(script.myFolderLocation_2);
+        script.ClickButton(App.Make<Button>("abc_1"));
+        Assert.Equal("good result :myFolderLocation_1", script.Text.text);
+        Assert.True(File.Exists(script.myFolderLocation_2));
     }
 
     [Fact]
-    public void Phone_helpers_call_the_gallery_and_check_the_folder()
+    public void Phone_helpers_hand_on_the_saved_photo()
     {
-        App.Start(scene: false);
+        string photo = TakePhoto();
         new GameObject("Android").AddComponent<Android_device>().APK_device();
         Assert.True(App.Logged("AndroidJavaObject: new com.gallery_book.gallery.gallery_book.Book_Gallery()"));
-        Assert.True(App.Logged("AndroidJavaObject: com.gallery_book.gallery.gallery_book.Book_Gallery.galleryAddPic(com.unity3d.player.UnityPlayer.currentActivity, )"));
-        Directory.CreateDirectory(Path.Combine(Application.persistentDataPath, "Album"));
-        Connection_Bridge_Index_String_Function.Connection_point_5 = "Album";
+        Assert.True(App.Logged("AndroidJavaObject: com.gallery_book.gallery.gallery_book.Book_Gallery.galleryAddPic(com.unity3d.player.UnityPlayer.currentActivity, /storage/emulated/0/DCIM/Camera/" + photo + ")"));
         new IOS_device().OpenCamera();
         Assert.False(App.Logged(" we can not find something"));
-        Connection_Bridge_Index_String_Function.Connection_point_5 = "Missing";
+        File.Delete(Path.Combine(Application.persistentDataPath, photo));
         new IOS_device().OpenCamera();
         Assert.True(App.Logged(" we can not find something"));
     }
@@ -186,15 +194,21 @@ public class ComponentTests
     [Fact]
     public void Post_leaves_the_answer_in_Data_Check_Point()
     {
-        ContentServer server = App.Server();
         App.Start(scene: false);
         var host = new GameObject("Web").AddComponent<WWW_connection_Function>();
-        host.StartCoroutine(WWW_connection_Function.WWW_Post_Function("http://app.example/Venue201708/FormSubmit.asp", "FirstName", "Amy", "Phone", "912", "Email", "a@mail.example", "UUID", "x"));
-        EngineLoop.Step();
-        Assert.Equal("1", WWW_connection_Function.Data_Check_Point);
-        Assert.Equal("false", WWW_connection_Function.check_point);
-        Assert.Equal("912", server.Registrations[0]["Phone"]);
-        server.Stop();
+        ContentServer server = App.Server();
+        try
+        {
+            host.StartCoroutine(WWW_connection_Function.WWW_Post_Function("http://app.example/Venue201708/FormSubmit.asp", "FirstName", "Amy", "Phone", "912", "Email", "a@mail.example", "UUID", "x"));
+            EngineLoop.Step();
+            Assert.Equal("1", WWW_connection_Function.Data_Check_Point);
+            Assert.Equal("false", WWW_connection_Function.check_point);
+            Assert.Equal("912", server.Registrations[0]["Phone"]);
+        }
+        finally
+        {
+            server.Stop();
+        }
         host.StartCoroutine(WWW_connection_Function.WWW_Post_Function("http://app.example/Venue201708/FormSubmit.asp", "a", "1", "b", "2", "c", "3", "d", "4"));
         EngineLoop.Step();
         Assert.Equal("true", WWW_connection_Function.check_point);

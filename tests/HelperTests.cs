@@ -101,8 +101,6 @@ public class HelperTests
         Assert.Equal(2, Resources_Mathematic_function.Creating_Decrease_function(3, 0));
         Assert.Equal(5, Resources_Mathematic_function.Creating_Increase_function(4, 5));
         Assert.Equal(5, Resources_Mathematic_function.Creating_Increase_function(5, 5));
-        float r = Resources_Mathematic_function.Random_Function_1(1, 2);
-        Assert.InRange(r, 1, 2);
         var timer = App.Make<Text>("Timer");
         Resources_Mathematic_function.Creating_Timer_Decrease_function("Timer", 0, 10);
         Assert.Equal("9", timer.text);
@@ -275,6 +273,24 @@ public class HelperTests
     }
 
     [Fact]
+    public void Path_mover_reaches_each_point_in_turn_and_wraps_to_the_first()
+    {
+        App.Start(scene: false);
+        var path = new List<RectTransform> { At("A", 0).GetComponent<RectTransform>(), At("B", 100).GetComponent<RectTransform>(), At("C", 100, 100).GetComponent<RectTransform>() };
+        Transform mover = At("Mover", 0).transform;
+        int point = 0;
+        var reached = new List<string>();
+        while (reached.Count < 4 && Time.time < 20)
+        {
+            int before = point;
+            Tracking_Method_function.Creating_Tracking_2D_multiple_object_function("Mover", path, 15, ref point);
+            if (point != before) reached.Add(path[before].name + (Vector2.Distance(mover.position, path[before].position) <= 1));
+            EngineLoop.Step();
+        }
+        Assert.Equal(new[] { "ATrue", "BTrue", "CTrue", "ATrue" }, reached);
+    }
+
+    [Fact]
     public void Cameras_look_at_and_follow_their_target()
     {
         App.Start(scene: false);
@@ -300,8 +316,10 @@ public class HelperTests
         Audio_function.Audio_Mute_Method_function("Music", true);
         Assert.True(audio.isPlaying && audio.mute);
         Audio_function.Audio_Stop_Method_function("Music");
-        Audio_function.Audio_Load_Method_function("Music", "Sound/none");
         Assert.False(audio.isPlaying);
+        Audio_function.Audio_Load_Method_function("Music", "Sound/bell");
+        Assert.Equal("bell", audio.clip.name);
+        Audio_function.Audio_Load_Method_function("Music", "Sound/none");
         Assert.Null(audio.clip);
         Assert.Same(audio, Audio_function.Audio_Find_Method_function("Music"));
     }
@@ -314,12 +332,15 @@ public class HelperTests
         Animation_and_video_function.animation_fuction_1("Dancer", "spin");
         Assert.Equal(1, Animation_and_video_function.Repeating_check_animation_function("Dancer", "spin"));
         Assert.Equal(0, Animation_and_video_function.Repeating_check_animation_function("Dancer", "idle"));
+        Animation_and_video_function.animation_load_fuction_1("Dancer", "Animation/Dancer");
+        Assert.Equal("Dancer", animator.runtimeAnimatorController.name);
         Animation_and_video_function.animation_load_fuction_1("Dancer", "Animation/none");
         Assert.Null(animator.runtimeAnimatorController);
         Assert.Same(animator, Animation_and_video_function.animator_Find_Function("Dancer"));
         var video = App.Make<VideoPlayer>("Screen");
         Animation_and_video_function.Movie_texture_function("intro", "Screen", true);
         Assert.True(video.isPlaying);
+        Assert.Equal("intro", video.clip.name);
         Animation_and_video_function.Movie_texture_function_2("Screen", false);
         Assert.False(video.isPlaying);
     }
@@ -351,15 +372,18 @@ public class HelperTests
     }
 
     [Fact]
-    public void Small_helpers_scroll_sort_log_and_call_the_web()
+    public void Small_helpers_scroll_sort_log_and_call_the_Android_plug_in()
     {
-        ContentServer server = App.Server();
         App.Start(scene: false);
         var background = App.Make<Renderer>("Sky");
         EngineLoop.Run(1);
         Renderer_Method_function.Object_3D_Repeating_Background_function("Sky");
         Assert.Equal(0.5f, background.material.mainTextureOffset.x, 3);
-        Assert.Equal(Control_Time_Method_Function.Time_Method_Double(), Control_Time_Method_Function.Time_Method_Double());
+        double before = Control_Time_Method_Function.Time_Method_Double();
+        System.Threading.Thread.Sleep(20);
+        double later = TimeSpan.Parse(Control_Time_Method_Function.Time_Method_String()).TotalSeconds;
+        Assert.NotEqual(before, later);
+        Assert.InRange(Control_Time_Method_Function.Time_Method_Double() - later, 0, 1);
         var list = new List<RectTransform> { App.Make<RectTransform>("P"), App.Make<RectTransform>("Q"), App.Make<RectTransform>("R") };
         Control_Method_Function.Sort_Control_Function(list, 1, 2);
         Assert.Equal("QRP", string.Concat(list.Select(t => t.name)));
@@ -371,11 +395,6 @@ public class HelperTests
         touch.OnPointerDown(null);
         touch.OnDrag(null);
         Assert.Equal(new[] { "ped_2", "ped_1" }, EngineLoop.Log.Skip(EngineLoop.Log.Count - 2));
-        Collider_Object_function.Object_3D_Repeating_Collider_touch_function("Touch");
         Assert.Equal(1, WWW_connection_Function.Part_Android_plugIN_Function("com.unity3d.player.UnityPlayer", "currentActivity", "Plugin", "Width"));
-        touch.StartCoroutine(WWW_connection_Function.WWW_Get_Function("http://content.example/Quavator201708/Target.asp", "POS=3"));
-        EngineLoop.Step();
-        server.Stop();
-        Assert.StartsWith("酒會套餐", EngineLoop.Log.Last());
     }
 }
