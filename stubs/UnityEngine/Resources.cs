@@ -28,19 +28,19 @@ namespace UnityEngine
         // A missing file, or one of another kind, gives null.
         public static Object Load(string path, Type type)
         {
-            string file = Path.Combine(Application.dataPath ?? "", "Resources", path);
+            string file = Path.Combine(Application.dataPath ?? "", "Resources", path), name = Path.GetFileName(path);
             foreach (string ext in new[] { ".prefab", ".png", ".jpg", ".xml", ".txt", ".json", ".wav", ".mp3", ".ogg", ".mp4", ".mov", ".webm", ".controller" })
             {
                 if (!File.Exists(file + ext)) continue;
                 if (!cache.TryGetValue(file + ext, out Object asset))
                 {
                     // Sounds, movies and controllers are not decoded: the asset is its kind and its name.
-                    asset = ext == ".prefab" ? Prefabs.Parse(File.ReadAllLines(file + ext), Path.GetFileName(path), file + ext)
+                    asset = ext == ".prefab" ? Prefabs.Parse(File.ReadAllLines(file + ext), name, file + ext)
                         : ext == ".png" || ext == ".jpg" ? Sprite.FromFile(file + ext)
-                        : ext == ".wav" || ext == ".mp3" || ext == ".ogg" ? new AudioClip { name = Path.GetFileName(path) }
-                        : ext == ".mp4" || ext == ".mov" || ext == ".webm" ? new Video.VideoClip { name = Path.GetFileName(path) }
-                        : ext == ".controller" ? new RuntimeAnimatorController { name = Path.GetFileName(path) }
-                        : new TextAsset { text = File.ReadAllText(file + ext), name = Path.GetFileName(path) };
+                        : ext == ".wav" || ext == ".mp3" || ext == ".ogg" ? new AudioClip { name = name }
+                        : ext == ".mp4" || ext == ".mov" || ext == ".webm" ? new Video.VideoClip { name = name }
+                        : ext == ".controller" ? new RuntimeAnimatorController { name = name }
+                        : new TextAsset { text = File.ReadAllText(file + ext), name = name };
                     cache[file + ext] = asset;
                 }
                 if (type.IsInstanceOfType(asset)) return asset;
