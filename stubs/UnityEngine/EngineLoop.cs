@@ -64,6 +64,7 @@ namespace UnityEngine
             Time.deltaTime = 0;
             Resources.cache.Clear();
             PlayerPrefs.Reload();
+            Input.mousePosition = Input.lastFrameMousePosition = default(Vector3);
         }
 
         public static void Run(float seconds)
@@ -98,6 +99,7 @@ namespace UnityEngine
                 if (c.owner.Dead) coroutines.Remove(c);
                 else if (c.movedAt < frame && c.owner.gameObject.activeInHierarchy && c.ready()) MoveNext(c);
             }
+            Input.lastFrameMousePosition = Input.mousePosition;
         }
 
         static bool Live(MonoBehaviour b) { return !b.Dead && b.enabled && b.gameObject.activeInHierarchy; }

@@ -25,6 +25,9 @@ namespace UnityEngine
 
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
+        // The scene's objects of that type, inactive ones too.
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Scene.objects.OfType<T>().ToArray(); }
+
         // A missing file, or one of another kind, gives null.
         public static Object Load(string path, Type type)
         {

@@ -195,7 +195,13 @@ namespace UnityEngine
     public static class Input
     {
         public static Vector3 mousePosition { get; set; }
-        public static float GetAxis(string axisName) { return 0; }
+        internal static Vector3 lastFrameMousePosition;
+        // "Mouse X" and "Mouse Y" are how far the mouse has moved since the last frame; other axes rest at 0.
+        public static float GetAxis(string axisName)
+        {
+            Vector3 moved = mousePosition - lastFrameMousePosition;
+            return axisName == "Mouse X" ? moved.x : axisName == "Mouse Y" ? moved.y : 0;
+        }
         public static bool GetMouseButton(int button) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }
     }
