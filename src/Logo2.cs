@@ -47,8 +47,11 @@ public class Logo2 : MonoBehaviour
 
         // The rotation is applied once per frame and is not scaled by deltaTime, so the spin speed
         // follows the frame rate. With rotateY = 1, that is 60 degrees per second at 60 fps and 30
-        // degrees per second at 30 fps.
-        transform.Rotate(rotation1);
+        // degrees per second at 30 fps. set_movement_stop holds it still.
+        if (movement)
+        {
+            transform.Rotate(rotation1);
+        }
 
     }
 

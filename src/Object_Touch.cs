@@ -59,7 +59,11 @@ public class Object_Touch : MonoBehaviour , IDragHandler, IPointerUpHandler, IPo
     }
     public virtual void OnPointerUp(PointerEventData ped)
     {
-        SlideControl();
+        // Before Go has filled Distance there is nothing to snap to.
+        if (Distance.Count != 0)
+        {
+            SlideControl();
+        }
         check_point_one = false;
         // Auto sliding stays paused for one second after release.
         Invoke("boolFunction", 1);

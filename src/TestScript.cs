@@ -49,8 +49,8 @@ public class TestScript : MonoBehaviour
         {
             if (File.Exists(myFolderLocation_1))
             {
-                // The success text is set before the copy. It appears whenever the source file
-                // exists, whatever the copy then does.
+                // The success text is set before the copy; a failed copy replaces it with the bad
+                // result.
                 Text.text = "good result :myFolderLocation_1";
 
                 try

@@ -69,6 +69,12 @@ public class ComponentTests
         float y = logo.eulerAngles.y;
         EngineLoop.Run(10 * EngineLoop.FixedStep);
         Assert.Equal(y + 10, logo.eulerAngles.y, 2);
+        logo.GetComponent<Logo2>().set_movement_stop();
+        EngineLoop.Run(10 * EngineLoop.FixedStep);
+        Assert.Equal(y + 10, logo.eulerAngles.y, 2);
+        logo.GetComponent<Logo2>().set_movement_move();
+        EngineLoop.Run(10 * EngineLoop.FixedStep);
+        Assert.Equal(y + 20, logo.eulerAngles.y, 2);
         App.Do("tap Logo_Video", "tap Logo_Link");
         Assert.True(App.Logged("Handheld.PlayFullScreenMovie: Movie/venue_intro.mp4 (CancelOnInput)"));
         Assert.True(App.Logged("Application.OpenURL: http://app.example/Venue201708/"));
@@ -219,11 +225,11 @@ public class ComponentTests
     {
         App.Start(scene: false);
         Application.dataPath = Directory.CreateTempSubdirectory().FullName;
-        Resources_XML_system_function.xmlDoc = new XmlDocument();
         Resources_XML_system_function.XML_Basic_Writing_1("one.xml", "Package", "unused", "image_inky", "Inky");
+        Resources_XML_system_function.XML_Basic_Writing_1("two.xml", "Package", "unused", "image_club", "Club");
         var doc = new XmlDocument();
-        doc.Load(Path.Combine(Application.dataPath, "one.xml"));
-        Assert.Equal("Inky", doc.SelectSingleNode("/Package/image_inky").InnerText);
+        doc.Load(Path.Combine(Application.dataPath, "two.xml"));
+        Assert.Equal("Club", doc.SelectSingleNode("/Package/image_club").InnerText);
     }
 
     [Fact]

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Xml;
 using belvatec;
 using UnityEngine;
 using UnityEngine.AI;
@@ -68,7 +67,6 @@ public class HelperTests
         Assert.Equal("name", Resources_XML_system_function.XML_Basic_Reading_4("XML/Levels", "Shown", "/Root/Group", 0));
         Assert.Equal("b", Resources_XML_system_function.XML_Basic_Reading_Element_InnerText_5_1("XML/Levels", "/Root/Group", 1, 0));
         Assert.Equal("deep", Resources_XML_system_function.XML_Advance_Reading_InnerText_3_3("XML/Levels", "Root", 0, "Group", 0, "Item", 0));
-        Resources_XML_system_function.xmlDoc = new XmlDocument();
         Resources_XML_system_function.XML_Basic_Writing("Resources/XML/Made.xml", "Master", "Slave", "name", "Amy", "age", "30");
         Assert.Equal("30", Resources_XML_system_function.XML_Basic_Reading_Element_InnerText_5_2("XML/Made", "/Master", 0, "Slave", 0, 1));
     }
@@ -78,6 +76,8 @@ public class HelperTests
     {
         string json = "{\"name\":\"Inky\",\"list\":[{\"id\":\"a\",\"n\":\"12\"},{\"id\":\"b\",\"n\":\"7\"}]}";
         Assert.Equal("Inky", Resources_Json_system_function.Processjson_value(json, "name"));
+        Resources_Json_system_function.Processjson_value_2(json, "name", out string name);
+        Assert.Equal("Inky", name);
         Assert.Equal(2, Resources_Json_system_function.Processjson_value_3(json, "list"));
         var ids = new List<string> { "first" };
         Resources_Json_system_function.Processjson_value_3(json, "list", 1, "id", ids);
@@ -102,11 +102,16 @@ public class HelperTests
         Assert.Equal(5, Resources_Mathematic_function.Creating_Increase_function(4, 5));
         Assert.Equal(5, Resources_Mathematic_function.Creating_Increase_function(5, 5));
         var timer = App.Make<Text>("Timer");
-        Resources_Mathematic_function.Creating_Timer_Decrease_function("Timer", 0, 10);
+        int down = 10, up = 3;
+        Resources_Mathematic_function.Creating_Timer_Decrease_function("Timer", 0, ref down);
         Assert.Equal("9", timer.text);
-        Assert.False(Resources_Mathematic_function.Creating_Timer_Increase_function("Timer", 5, 3, 0));
+        Resources_Mathematic_function.Creating_Timer_Decrease_function("Timer", 9, ref down);
+        Assert.Equal(9, down);
+        Assert.Equal("9", timer.text);
+        Assert.False(Resources_Mathematic_function.Creating_Timer_Increase_function("Timer", 5, ref up, ref down));
         Assert.Equal("4", timer.text);
-        Assert.True(Resources_Mathematic_function.Creating_Timer_Increase_function("Timer", 5, 5, 0));
+        up = 5;
+        Assert.True(Resources_Mathematic_function.Creating_Timer_Increase_function("Timer", 5, ref up, ref down));
         Assert.Equal(3, Resources_Mathematic_function.Object_3D_Mathf_function(-3, "Abs", 9));
         Assert.Equal(-3, Resources_Mathematic_function.Object_3D_Mathf_function(-3, "Max", 9));
         Assert.Equal(9, Resources_Mathematic_function.Object_3D_Mathf_function(-3, "abs", 9));
@@ -139,9 +144,10 @@ public class HelperTests
         Assert.False(a.activeSelf);
         SetActive_function.SetActive_Function_1(a, b, true);
         Assert.True(a.activeSelf && !b.activeSelf);
-        b.SetActive(true);
         SetActive_function.SetActive_Function_2("A", "B", false);
         Assert.True(!a.activeSelf && b.activeSelf);
+        SetActive_function.SetActive_Function_2("A", "B", true);
+        Assert.True(a.activeSelf && !b.activeSelf);
         var list = new List<GameObject> { a, b, c };
         SetActive_function.SetActive_List_Function_2(list, 1, 3);
         Assert.Equal(new[] { true, false, true }, list.Select(o => o.activeSelf));
@@ -300,8 +306,19 @@ public class HelperTests
         Assert.Equal(0, camera.transform.eulerAngles.y, 3);
         Camera_Control_function.Object_3D_Repeating_Smooth_Camera_function("Target", "Cam");
         Assert.Equal(0.125f * 3.5f, camera.transform.position.z, 3);
-        Camera_Control_function.Object_3D_Repeating_third_Person_Camera_function("Cam", "Target", "Cam");
-        Assert.Equal(0, camera.transform.position.z, 3);
+        GameObject hero = At("Hero", 5, 0, 0);
+        Camera_Control_function.Object_3D_Repeating_third_Person_Camera_function("Hero", "Target", "Cam");
+        Assert.Equal(new Vector3(0, 0, 0), camera.transform.position);
+        Assert.Equal(new Vector3(5, 0, 0), hero.transform.position);
+        // The orbit keeps the mouse's turn once the mouse stops, then turns back with it.
+        Input.mousePosition = new Vector3(90, 0, 0);
+        Camera_Control_function.Object_3D_Repeating_third_Person_Camera_function("Hero", "Target", "Cam");
+        EngineLoop.Step();
+        Camera_Control_function.Object_3D_Repeating_third_Person_Camera_function("Hero", "Target", "Cam");
+        Assert.Equal(-10, camera.transform.position.x, 3);
+        Input.mousePosition = new Vector3(0, 0, 0);
+        Camera_Control_function.Object_3D_Repeating_third_Person_Camera_function("Hero", "Target", "Cam");
+        Assert.Equal(0, camera.transform.position.x, 3);
         EngineLoop.Step();
         Camera_Control_function.Object_3D_Honrizon_Adjected_fuction("Cam", Quaternion.Euler(0, 90, 0), 1 / Time.deltaTime);
         Assert.Equal(90, camera.transform.eulerAngles.y, 2);

@@ -12,6 +12,9 @@ namespace belvatec
     //功能物件使用方法類別：攝影機管理
     public class Camera_Control_function
     {
+        //第三人稱攝影機的環繞角度
+        static float x = 0;
+        static float y = 0;
 
 
 
@@ -83,15 +86,10 @@ namespace belvatec
             Camera mainCamera;
             //角色設定
             float distance = 10f;//遠近
-            // x and y restart at zero on every call, so the orbit angle equals only this frame's
-            // mouse movement, not a running total.
-            float x = 0;
-            float y = 0;
+            // x and y keep the orbit angle from call to call; each call adds this frame's mouse
+            // movement.
             float xSpeed = 4;
             float ySpeed = 4;
-            // After this line the transform that gets moved is the Game_Object one. The
-            // Camera_Object lookup is only used to check that the name exists.
-            Reset_Position = Move_Device;  //攝影機移動位置由角色決定
             mainCamera = Camera.main;
             x += Input.GetAxis("Mouse X");
             y += Input.GetAxis("Mouse Y");

@@ -41,7 +41,7 @@ namespace belvatec
         /// <param name="jsonString">The Json string</param>
         /// <param name="result">Json string Protocol</param>
         /// <param name="result_End">String Protocol</param>
-        public static void Processjson_value_2(string jsonString, string result, string result_End)
+        public static void Processjson_value_2(string jsonString, string result, out string result_End)
         {
 
             JsonData jd = JsonMapper.ToObject(jsonString);

@@ -177,18 +177,17 @@ namespace belvatec
         /// <param name="Timer_device">Timer 物件名稱</param>
         /// <param name="End_Timer">最終結果</param>
         /// <param name="Timer_Start_Decrease_function">起始點</param>
-        public static void Creating_Timer_Decrease_function(string Timer_device, int End_Timer, int Timer_Start_Decrease_function)
+        public static void Creating_Timer_Decrease_function(string Timer_device, int End_Timer, ref int Timer_Start_Decrease_function)
         {
-            // The count is a by-value copy, so the caller's counter is unchanged. The display
-            // shows the passed value minus one.
+            // The caller's counter steps down by one and stops at End_Timer; the display shows it.
             Timer_Start_Decrease_function--;     //執行減法
             Text Timer_Number = GameObject.Find(Timer_device).GetComponent<Text>();    //計時器介面顯示
-            Timer_Number.text = Timer_Start_Decrease_function.ToString();
 
             if (Timer_Start_Decrease_function <= End_Timer)
             {
                 Timer_Start_Decrease_function = End_Timer;     //歸零
             }
+            Timer_Number.text = Timer_Start_Decrease_function.ToString();
         }
 
 
@@ -199,12 +198,12 @@ namespace belvatec
         /// <param name="Timer_device">Timer 物件名稱</param>
         /// <param name="End_Timer">最終結果</param>
         /// <param name="Timer_Start_Increase_function">起始點</param>
-        public static bool Creating_Timer_Increase_function(string Timer_device, int End_Timer, int Timer_Start_Increase_function , int Timer_Start_Decrease_function)
+        public static bool Creating_Timer_Increase_function(string Timer_device, int End_Timer, ref int Timer_Start_Increase_function , ref int Timer_Start_Decrease_function)
         {
             bool single = false;
 
-            // Returns true once the passed count has reached End_Timer. Below that, the text shows
-            // the count plus one.
+            // Returns true once the caller's count has reached End_Timer, and resets the caller's
+            // decrease counter to End_Timer. Below that, the count steps up by one and is shown.
             if (Timer_Start_Increase_function >= End_Timer)
             {
                 Timer_Start_Decrease_function = End_Timer;     //歸零

@@ -7,8 +7,9 @@ using System.Xml;
 namespace belvatec
 {
     /// <summary>
-    /// Every method shares one static XmlDocument. Each read replaces its contents with LoadXml, so
-    /// a result must be taken before the next call, and calls must not overlap across threads.
+    /// Every method shares one static XmlDocument. Each read replaces its contents with LoadXml and
+    /// each write empties it first, so a result must be taken before the next call, and calls must
+    /// not overlap across threads.
     /// </summary>
     public class Resources_XML_system_function
     {
@@ -26,17 +27,16 @@ namespace belvatec
 
 
             //宣告XML格式
+            xmlDoc.RemoveAll(); //清空上一次的內容
             XmlDeclaration xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "UTF-8", null); //增加xml宣告
-            // On a fresh document the root is null. InsertBefore with a null reference appends, so
-            // the declaration lands first.
+            // On the emptied document the root is null. InsertBefore with a null reference appends,
+            // so the declaration lands first.
             XmlElement root = xmlDoc.DocumentElement; //根
             xmlDoc.InsertBefore(xmldecl, root); //放在根元素的上一行 
 
             //----------determine Folder----------//
 
             XmlElement M_Ename = xmlDoc.CreateElement(Master_Element);  //父目錄
-            // A document may hold only one root element. A second call on the same shared
-            // document, or after a read, throws here.
             xmlDoc.AppendChild(M_Ename);//增加節點
 
 
@@ -63,6 +63,7 @@ namespace belvatec
 
 
             //宣告XML格式
+            xmlDoc.RemoveAll(); //清空上一次的內容
             XmlDeclaration xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "UTF-8", null); //增加xml宣告
             XmlElement root = xmlDoc.DocumentElement; //根
             xmlDoc.InsertBefore(xmldecl, root); //放在根元素的上一行 

@@ -49,13 +49,13 @@ namespace belvatec
             }
         }
         /// <summary>
-        /// Looks the objects up by name, which finds only active objects; a missing or inactive one
-        /// throws on SetActive.
+        /// Looks the objects up by name, inactive ones too, so a pair can be switched back; a missing
+        /// one throws on SetActive.
         /// </summary>
         public static void SetActive_Function_2(string Set_Object_1_String, string Set_Object_2_String, bool active_setting)
         {
-            GameObject Set_Object_1 = GameObject.Find(Set_Object_1_String);
-            GameObject Set_Object_2 = GameObject.Find(Set_Object_2_String);
+            GameObject Set_Object_1 = System.Array.Find(Resources.FindObjectsOfTypeAll<GameObject>(), o => o.name == Set_Object_1_String);
+            GameObject Set_Object_2 = System.Array.Find(Resources.FindObjectsOfTypeAll<GameObject>(), o => o.name == Set_Object_2_String);
             if (active_setting == true)
             {
                 Set_Object_1.SetActive(true);
