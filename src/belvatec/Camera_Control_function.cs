@@ -98,8 +98,8 @@ namespace belvatec
             y = Mathf.Clamp(y, 0f, 50);
             Vector3 A = new Vector3(0, 0, -distance);
             Quaternion B = Quaternion.Euler(y, x, 0);
-            // With no mouse movement B is identity and the position is the target plus (0, 0,
-            // -10), ten units behind it on world Z.
+            // With both orbit angles at zero B is identity and the position is the target plus
+            // (0, 0, -10), ten units behind it on world Z.
             Reset_Position.position = Look_At_Device.position + B * A;
             Reset_Position.LookAt(Look_At_Device.position);
         } //功能重複夾-結束
