@@ -54,8 +54,9 @@ namespace belvatec
         /// </summary>
         public static void SetActive_Function_2(string Set_Object_1_String, string Set_Object_2_String, bool active_setting)
         {
-            GameObject Set_Object_1 = System.Array.Find(Resources.FindObjectsOfTypeAll<GameObject>(), o => o.name == Set_Object_1_String);
-            GameObject Set_Object_2 = System.Array.Find(Resources.FindObjectsOfTypeAll<GameObject>(), o => o.name == Set_Object_2_String);
+            GameObject[] Scene_Object = Resources.FindObjectsOfTypeAll<GameObject>();
+            GameObject Set_Object_1 = System.Array.Find(Scene_Object, o => o.name == Set_Object_1_String);
+            GameObject Set_Object_2 = System.Array.Find(Scene_Object, o => o.name == Set_Object_2_String);
             if (active_setting == true)
             {
                 Set_Object_1.SetActive(true);
