@@ -23,9 +23,9 @@ public class Android_device : MonoBehaviour {
 	public void APK_device(){
 		AndroidJavaClass jc = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
-		AndroidJavaObject newActivity = new AndroidJavaObject ("com.gallery_book.gallery.gallery_book.Book_Gallery");
+		AndroidJavaObject gallery = new AndroidJavaObject ("com.gallery_book.gallery.gallery_book.Book_Gallery");
 		myScreenshotLocation = "/storage/emulated/0/DCIM/Camera/" + belvatec.Connection_Bridge_Index_String_Function.Connection_point_8;
 		// Sends the current activity and myScreenshotLocation to galleryAddPic.
-		newActivity.Call ("galleryAddPic", jo, myScreenshotLocation);
+		gallery.Call ("galleryAddPic", jo, myScreenshotLocation);
 	}
 }

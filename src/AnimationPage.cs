@@ -31,19 +31,19 @@ public class AnimationPage : MonoBehaviour {
 		// other value fetches nothing.
 		if (belvatec.Connection_Bridge_Index_Int_Function.Connection_point_2 == 1) {
 			number = 1;
-			StartCoroutine (Ecxample (number));
+			StartCoroutine (GetText (number));
 		}
 		if (belvatec.Connection_Bridge_Index_Int_Function.Connection_point_2 == 2) {
 			number = 2;
-			StartCoroutine (Ecxample (number));
+			StartCoroutine (GetText (number));
 		}
 		if (belvatec.Connection_Bridge_Index_Int_Function.Connection_point_2 == 3) {
 			number = 3;
-			StartCoroutine (Ecxample (number));
+			StartCoroutine (GetText (number));
 		}
 		if (belvatec.Connection_Bridge_Index_Int_Function.Connection_point_2 == 4) {
 			number = 4;
-			StartCoroutine (Ecxample_2 (number));
+			StartCoroutine (GetLatestText (number));
 		}
 
 		ARcamera = GameObject.Find ("ARCamera");
@@ -56,11 +56,11 @@ public class AnimationPage : MonoBehaviour {
 	/// Waits one second, then requests Target.asp with POS=i, e.g. i = 2 sends POS=2, and writes
 	/// the result to AnimationPageText.
 	/// </summary>
-	IEnumerator Ecxample (int i){
+	IEnumerator GetText (int i){
 		yield return new WaitForSeconds(1);
 		StartCoroutine (belvatec.WWW_connection_Function.WWW_Get_Function_2("http://content.example/Quavator201708/Target.asp", "POS=" + i, "AnimationPageText"));
 	}
-	IEnumerator Ecxample_2 (int i){
+	IEnumerator GetLatestText (int i){
 		yield return new WaitForSeconds(1);
 		StartCoroutine (belvatec.WWW_connection_Function.WWW_Get_Function_3("http://content.example/Quavator201708/Target4Latest.asp", "AnimationPageText"));
 	}

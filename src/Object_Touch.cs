@@ -24,8 +24,8 @@ public class Object_Touch : MonoBehaviour , IDragHandler, IPointerUpHandler, IPo
     int AutoSlideControl_Index;
     int AutoSlideControl_I ;
     float number;
-    bool check_point_one;
-    bool check_point_two;
+    bool Touching;
+    bool AutoSlide_Paused;
     void Start()
     {
         // Setup is delayed half a second, and FixedUpdate skips work until Position is filled.
@@ -44,18 +44,18 @@ public class Object_Touch : MonoBehaviour , IDragHandler, IPointerUpHandler, IPo
         }
     }
     /// <summary>
-    /// check_point_one stops the snapping while the finger is down; check_point_two stops auto
+    /// Touching stops the snapping while the finger is down; AutoSlide_Paused stops auto
     /// sliding.
     /// </summary>
     public virtual void OnDrag(PointerEventData eventData)
     {
-        check_point_one = true;
-        check_point_two = true;
+        Touching = true;
+        AutoSlide_Paused = true;
     }
     public virtual void OnPointerDown(PointerEventData ped)
     {
-        check_point_one = true;
-        check_point_two = true;
+        Touching = true;
+        AutoSlide_Paused = true;
     }
     public virtual void OnPointerUp(PointerEventData ped)
     {
@@ -64,13 +64,13 @@ public class Object_Touch : MonoBehaviour , IDragHandler, IPointerUpHandler, IPo
         {
             SlideControl();
         }
-        check_point_one = false;
+        Touching = false;
         // Auto sliding stays paused for one second after release.
-        Invoke("boolFunction", 1);
+        Invoke("ResumeAutoSlide", 1);
     }
-    void boolFunction()
+    void ResumeAutoSlide()
     {
-        check_point_two = false;
+        AutoSlide_Paused = false;
     }
     void Go()
     {
@@ -96,7 +96,7 @@ public class Object_Touch : MonoBehaviour , IDragHandler, IPointerUpHandler, IPo
     {
         for (int i = 0; i < Object.Count; i++)
         {
-            if (check_point_one == false)
+            if (Touching == false)
             {
                 if (SlideControl_Index == i)
                 {
@@ -156,7 +156,7 @@ public class Object_Touch : MonoBehaviour , IDragHandler, IPointerUpHandler, IPo
             AutoSlideControl_Index = SlideControl_Index;
             IsIndex = SlideControl_Index;
         }
-        if (check_point_one == false && check_point_two == false)
+        if (Touching == false && AutoSlide_Paused == false)
         {
             if (AutoSlideControl_Index == AutoSlideControl_I)
             {

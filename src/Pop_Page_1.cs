@@ -12,7 +12,7 @@ public class Pop_Page_1 : MonoBehaviour
         Invoke("Text_Update_1", 0.3f);
         Invoke("Text_Update_2", 0.6f);
         Invoke("Text_Update_3", 0.9f);
-        Invoke("Tool_Write", 1f);
+        Invoke("Close_Pop_Pages", 1f);
     }
     public void Text_Update_1()
     {
@@ -26,7 +26,7 @@ public class Pop_Page_1 : MonoBehaviour
     {
         Text.text = "儲存中";
     }
-    public void Tool_Write()
+    public void Close_Pop_Pages()
     {
         // Also removes Pop_Page, so whichever pop-up finishes first closes both.
         belvatec.Destroy_Object_function.Creating_Destroy_Object_function("Pop_Page");

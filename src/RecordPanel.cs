@@ -82,14 +82,14 @@ public class RecordPanel : MonoBehaviour
             // run.
             File.Copy(myFolderLocation_2, myFolderLocation_1);
 
-            AndroidJavaClass classtest = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject obj_Activity = classtest.GetStatic<AndroidJavaObject>("currentActivity");
+            AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaObject obj_Activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
-            AndroidJavaObject Tobj = new AndroidJavaObject("com.gallery_book.gallery.gallery_book.Book_Gallery");
+            AndroidJavaObject gallery = new AndroidJavaObject("com.gallery_book.gallery.gallery_book.Book_Gallery");
 
             // This call passes the current Android activity and the copied path to the Java helper
             // class, which adds the file to the gallery.
-            Tobj.Call("galleryAddPic", obj_Activity, myFolderLocation_1);
+            gallery.Call("galleryAddPic", obj_Activity, myFolderLocation_1);
         }
 
         if (Application.platform == RuntimePlatform.IPhonePlayer)

@@ -39,15 +39,15 @@ public class SubPage_Social_media : MonoBehaviour
 		if(button.name == "SubPage_Social_media_Button_Save")
 		{						
 			Page_And_Subpage_function.Creating_SubPage_function_2("Pop_Page");						
-			IOS_device plugin6 = new IOS_device();	
-			plugin6.OpenCamera();			
+			IOS_device plugin = new IOS_device();	
+			plugin.OpenCamera();			
 			Destroy_Object();
 		}
 		
 		if(button.name == "SubPage_Social_media_Button_Album")
 		{						
-			IOS_device plugin6 = new IOS_device();	
-			plugin6.OpenCamera();			
+			IOS_device plugin = new IOS_device();	
+			plugin.OpenCamera();			
 			Destroy_Object();
 		}
 		

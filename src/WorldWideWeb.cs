@@ -16,9 +16,9 @@ public class WorldWideWeb : MonoBehaviour
 
     void Start()
     {
-        for (int index_4 =0; index_4 < Panel.Length; index_4++)
+        for (int i =0; i < Panel.Length; i++)
         {
-            Panel[index_4].SetActive(false);
+            Panel[i].SetActive(false);
         }
 
         if(Saving_Method_Function.Function_PlayerPrefs_GetInt_SetInt("Key",1,"true")==1)

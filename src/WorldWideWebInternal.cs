@@ -12,9 +12,9 @@ public class WorldWideWebInternal : MonoBehaviour
 
     void Start()
     {
-        for (int index_3 = 1; index_3 < Panel.Length; index_3++)
+        for (int i = 1; i < Panel.Length; i++)
         {
-            Panel[index_3].SetActive(false);
+            Panel[i].SetActive(false);
         }
         Debug.Log(SystemInfo.deviceUniqueIdentifier);
     }
@@ -33,10 +33,10 @@ public class WorldWideWebInternal : MonoBehaviour
             StartCoroutine(WWW_connection_Function.WWW_Get_Function("http://app.example/Venue201708/FormSubmit.asp", "FirstName=" + System.Uri.EscapeDataString(Username.text) + "&LastName=&Phone=" + System.Uri.EscapeDataString(Password.text) + "&Email=" + System.Uri.EscapeDataString(Email.text) + "&UUID=" + System.Uri.EscapeDataString(SystemInfo.deviceUniqueIdentifier)+"&intType=2"));
             Panel[0].SetActive(false);
             Panel[1].SetActive(true);
-            StartCoroutine(Ecxample());           
+            StartCoroutine(ClosePanel());           
         }
     }
-    IEnumerator Ecxample()
+    IEnumerator ClosePanel()
     {
         yield return new WaitForSeconds(1);
         Destroy_Object_function.Creating_Destroy_Object_function("CheckInFormPanelInternal");
