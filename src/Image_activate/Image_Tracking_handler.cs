@@ -25,7 +25,7 @@ namespace Image_activate
             if (newStatus == TrackableBehaviour.Status.DETECTED || newStatus == TrackableBehaviour.Status.TRACKED || newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
             {
                 Image_test.Tracking_Found(mTrackableBehaviour.TrackableName);
-                Image_test.Tracking_wat(mTrackableBehaviour.TrackableName);
+                Image_test.Tracking_Found_Venue(mTrackableBehaviour.TrackableName);
             }
             else if (previousStatus != TrackableBehaviour.Status.NOT_FOUND)
             {

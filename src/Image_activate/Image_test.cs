@@ -68,7 +68,7 @@ namespace Image_activate
         /// first one opens a page, and the later branches see the gate already set. A name that
         /// matches no branch does nothing.
         /// </summary>
-        public static void Tracking_wat(string Target_Image)
+        public static void Tracking_Found_Venue(string Target_Image)
         {
             // String == is ordinal and case-sensitive, so each literal must equal the target name
             // handed in, character for character.
@@ -190,9 +190,9 @@ namespace Image_activate
         /// <summary>
         /// Opens the vendor page. Every vendor target creates the same TargetPanel prefab, starts
         /// its own animation with the two string arguments, stores its own name in
-        /// Connection_point_3 and then sets the gate. This is a separate method from Tracking_wat,
-        /// and it shares the same gate. While a price, check-in or capture page is open, no vendor
-        /// page opens.
+        /// Connection_point_3 and then sets the gate. This is a separate method from
+        /// Tracking_Found_Venue, and it shares the same gate. While a price, check-in or capture
+        /// page is open, no vendor page opens.
         /// </summary>
         public static void Tracking_Found(string Target_Image)
         {
