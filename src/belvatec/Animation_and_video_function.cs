@@ -68,9 +68,9 @@ namespace belvatec
         /// <summary>
         /// 影片播放(Resources)
         /// </summary>
-        public static void Movie_texture_function(  string Object_Movie ,string Taxture_Movie, bool Button_On_Off  )
+        public static void Movie_texture_function(  string Object_Movie ,string Texture_Movie, bool Button_On_Off  )
         {
-            VideoPlayer VPlayer = GameObject.Find(Taxture_Movie).GetComponent<VideoPlayer>();
+            VideoPlayer VPlayer = GameObject.Find(Texture_Movie).GetComponent<VideoPlayer>();
             // Clips must sit under Resources/Prefab/Movie. The clip is reassigned even when the
             // call only stops playback.
             VPlayer.clip = Resources.Load<VideoClip>("Prefab/Movie/" + Object_Movie);
@@ -90,9 +90,9 @@ namespace belvatec
         /// <summary>
         /// 影片播放(Resources)
         /// </summary>
-        public static void Movie_texture_function_2(string Taxture_Movie, bool VideoTrigger)
+        public static void Movie_texture_function_2(string Texture_Movie, bool VideoTrigger)
         {
-            VideoPlayer VPlayer = GameObject.Find(Taxture_Movie).GetComponent<VideoPlayer>();
+            VideoPlayer VPlayer = GameObject.Find(Texture_Movie).GetComponent<VideoPlayer>();
 
 
             if (VideoTrigger.Equals(true))

@@ -55,12 +55,12 @@ namespace belvatec
         /// <summary>
         /// 音樂來源讀取
         /// </summary>
-        public static void Audio_Load_Method_function(string Name_Object, string Source_filder)
+        public static void Audio_Load_Method_function(string Name_Object, string Source_folder)
         {
             AudioSource aud_DT = GameObject.Find(Name_Object).GetComponent<AudioSource>();     //選定音效物件
             // The path is relative to a Resources folder without extension. A missing file leaves
             // the source with a null clip.
-            AudioClip _audioclip = Resources.Load(Source_filder, typeof(AudioClip)) as AudioClip;
+            AudioClip _audioclip = Resources.Load(Source_folder, typeof(AudioClip)) as AudioClip;
             aud_DT.clip = _audioclip;
         }
 

@@ -56,11 +56,11 @@ namespace belvatec
         /// <summary>
         /// 3D方法重複夾：攝影機朝向3D物件
         /// </summary>
-        public static void Object_3D_Honrizon_Adjected_fuction_2(string Object_Name_1, string Object_Name_veriable , string Object_Change_Value,float Index)
+        public static void Object_3D_Honrizon_Adjected_fuction_2(string Object_Name_1, string Object_Name_variable , string Object_Change_Value,float Index)
         {
             //宣告物件
             Transform Honrizon_Device = GameObject.Find(Object_Name_1).GetComponent<Transform>();
-            Transform Honrizon_Assignment = GameObject.Find(Object_Name_veriable).GetComponent<Transform>();
+            Transform Honrizon_Assignment = GameObject.Find(Object_Name_variable).GetComponent<Transform>();
             Transform Honrizon_Change_Value = GameObject.Find(Object_Change_Value).GetComponent<Transform>();
 
 
@@ -68,7 +68,7 @@ namespace belvatec
 
             // Pitch and yaw come from the Euler angles of the first reference, roll from the Euler
             // z angle of the second reference.
-            Honrizon_Device.localRotation = Quaternion.Lerp(Honrizon_Device.rotation, Quaternion.Euler(Honrizon_Assignment.GetComponent<Transform>().rotation.eulerAngles.x,
+            Honrizon_Device.localRotation = Quaternion.Lerp(Honrizon_Device.rotation, Quaternion.Euler(Honrizon_Assignment.rotation.eulerAngles.x,
                    Honrizon_Assignment.rotation.eulerAngles.y, Honrizon_Change_Value.rotation.eulerAngles.z), Index * Time.deltaTime);
 
         } //功能重複夾-結束
@@ -81,7 +81,7 @@ namespace belvatec
         {
             Transform Move_Device = GameObject.Find(Game_Object).GetComponent<Transform>();       //角色一
             Transform Look_At_Device = GameObject.Find(LookAt_Object).GetComponent<Transform>();   //角色二
-            Transform Reset_Position = GameObject.Find(Camera_Object).GetComponent<Transform>();   //攝影機
+            Transform Camera_Device = GameObject.Find(Camera_Object).GetComponent<Transform>();   //攝影機
 
             Camera mainCamera;
             //角色設定
@@ -96,12 +96,12 @@ namespace belvatec
             // Pitch is held between 0 and 50 degrees, so the view never drops below the target's
             // height.
             y = Mathf.Clamp(y, 0f, 50);
-            Vector3 A = new Vector3(0, 0, -distance);
-            Quaternion B = Quaternion.Euler(y, x, 0);
-            // With both orbit angles at zero B is identity and the position is the target plus
-            // (0, 0, -10), ten units behind it on world Z.
-            Reset_Position.position = Look_At_Device.position + B * A;
-            Reset_Position.LookAt(Look_At_Device.position);
+            Vector3 Camera_Offset = new Vector3(0, 0, -distance);
+            Quaternion Orbit_Rotation = Quaternion.Euler(y, x, 0);
+            // With both orbit angles at zero Orbit_Rotation is identity and the position is the
+            // target plus (0, 0, -10), ten units behind it on world Z.
+            Camera_Device.position = Look_At_Device.position + Orbit_Rotation * Camera_Offset;
+            Camera_Device.LookAt(Look_At_Device.position);
         } //功能重複夾-結束
 
 

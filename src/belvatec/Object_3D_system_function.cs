@@ -17,12 +17,11 @@ namespace belvatec
 
         /////////////////////////////////  Changing 3D Object Rotation Method  /////////////////////////////////
 
-        public static void Object_3D_Vector_Object_function_2(string Name_Object, Vector3 New_Object_Position)
+        public static void Object_3D_Vector_Object_function_2(string Name_Object, Vector3 New_Object_Rotation)
         {
-            //Using local rotation
             Transform obj_001 = GameObject.Find(Name_Object).GetComponent<Transform>();
             // Sets world-space Euler angles, not local rotation.
-            obj_001.eulerAngles = New_Object_Position;
+            obj_001.eulerAngles = New_Object_Rotation;
         }
 
         //////////////////////////  Creating 3D Object Form Method  //////////////////////////        
@@ -151,7 +150,7 @@ namespace belvatec
 
         /////////////////////////////////  Creating 3D Object Form Method-02  /////////////////////////////////
 
-        public static void  Object_3D_Creating_Object_function_6(string Object_source, string Panel, Vector3 Direction_position,Quaternion Direction_rottion)
+        public static void  Object_3D_Creating_Object_function_6(string Object_source, string Panel, Vector3 Direction_position,Quaternion Direction_Rotation)
         {
             //Add to in the Panal.
             Transform Direction_Panel = GameObject.Find(Panel).GetComponent<Transform>();
@@ -159,7 +158,7 @@ namespace belvatec
             GameObject NewObject = Resources.Load(Object_source, typeof(GameObject)) as GameObject;            
             
                 if(NewObject != null){
-                GameObject obj = Instantiate(NewObject, Direction_position,Direction_rottion) as GameObject;
+                GameObject obj = Instantiate(NewObject, Direction_position,Direction_Rotation) as GameObject;
                 obj.transform.SetParent(Direction_Panel, false);
             }
             else

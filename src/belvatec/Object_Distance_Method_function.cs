@@ -43,12 +43,12 @@ namespace belvatec
         ///</summary>
         public static void Drag_and_Drop_UI_Objects_function(string Drag_Object, string Drop_Object, int Target_Distance)
         {
-            GameObject Drag = GameObject.Find(Drop_Object);
-            GameObject Drop = GameObject.Find(Drag_Object);
+            GameObject Drop = GameObject.Find(Drop_Object);
+            GameObject Drag = GameObject.Find(Drag_Object);
 
             // The distance is between world positions. Under a screen-space overlay canvas these
             // equal screen pixels, so there Target_Distance acts as a pixel radius.
-            float Distance = Vector3.Distance(Drop.transform.position, Drag.transform.position);
+            float Distance = Vector3.Distance(Drag.transform.position, Drop.transform.position);
 
             // The test is strictly less-than, so with a threshold of 30 an object exactly 30 units
             // away does not snap.
@@ -56,7 +56,7 @@ namespace belvatec
             {
                 // Moves the object found by the Drag_Object name onto the position of the object
                 // found by the Drop_Object name. Only position is copied, not rotation or parent.
-                Drop.transform.position = Drag.transform.position;
+                Drag.transform.position = Drop.transform.position;
             }
 
 

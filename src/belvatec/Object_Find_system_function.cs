@@ -17,22 +17,22 @@ namespace belvatec
 
         //////////////////////////////////////////Finding Object Method (GameObject.transform)///////////////////////////////////////////////////////////////
 
-        public static Transform Creating_Find_Object_2(string Name_Object, string Name_Object_Tranform)
+        public static Transform Creating_Find_Object_2(string Name_Object, string Name_Object_Transform)
         {
             GameObject Find_Object = GameObject.Find(Name_Object);
             // transform.Find searches only direct children unless the name has '/' paths, and it
             // also finds inactive children.
-            Transform Find_ObjectTransform = Find_Object.transform.Find(Name_Object_Tranform);
+            Transform Find_ObjectTransform = Find_Object.transform.Find(Name_Object_Transform);
             return Find_ObjectTransform;
         }
 
         //////////////////////////////////////////Finding Object Method (GameObject.rename Object name)///////////////////////////////////////////////////////////////
 
-        public static void Creating_Find_Object_3(string Name_Object, string Name_Object_Tranform, string Name)
+        public static void Creating_Find_Object_3(string Name_Object, string Name_Object_Transform, string Name)
         {
             //Rename the Object.
             GameObject Find_Object = GameObject.Find(Name_Object);
-            Transform Find_ObjectTransform = Find_Object.transform.Find(Name_Object_Tranform);
+            Transform Find_ObjectTransform = Find_Object.transform.Find(Name_Object_Transform);
             // After renaming, later lookups by the old name will fail.
             Find_ObjectTransform.name = Name;
         }

@@ -224,24 +224,24 @@ namespace belvatec
         /// <summary>
         /// 3D數學系統公式
         /// </summary>
-        public static float Object_3D_Mathf_function(float caculated_number, string check_number, float first_number_1)
+        public static float Object_3D_Mathf_function(float calculated_number, string check_number, float first_number_1)
         {
             //判斷：選擇要操作的function 公式
             //Mathf.Abs：絕對值
             if (check_number == "Abs") {
                 // Matching is exact and case-sensitive. Any other check_number returns
                 // first_number_1 unchanged.
-                first_number_1 = Mathf.Abs(caculated_number);
+                first_number_1 = Mathf.Abs(calculated_number);
             }
             //Mathf.Min：最小值
             if (check_number == "Min") {
                 // Mathf.Min and Mathf.Max given a single value return that value.
-                first_number_1 = Mathf.Min(caculated_number);
+                first_number_1 = Mathf.Min(calculated_number);
             }
             //Mathf.Max：最大值
             if (check_number == "Max")
             {
-                first_number_1 = Mathf.Max(caculated_number);
+                first_number_1 = Mathf.Max(calculated_number);
             }
 
             return first_number_1;

@@ -22,7 +22,7 @@ namespace belvatec
         /// XML基礎寫入：設定路徑 XML
         /// </summary>
         /// <param name="Path">Xml路徑</param>
-        public static void XML_Basic_Writing(string Path, string Master_Element, string Slave_Element, string Element_Title_1 , string Element_Valve_1 ,string Element_Title_2 , string Element_Valve_2)
+        public static void XML_Basic_Writing(string Path, string Master_Element, string Slave_Element, string Element_Title_1 , string Element_Value_1 ,string Element_Title_2 , string Element_Value_2)
         {
 
 
@@ -42,8 +42,8 @@ namespace belvatec
 
             //XML屬性
             XmlElement Ename = xmlDoc.CreateElement(Slave_Element);  //子目錄
-            Ename.SetAttribute(Element_Title_1 , Element_Valve_1);//名稱
-            Ename.SetAttribute(Element_Title_2, Element_Valve_2);//年齡
+            Ename.SetAttribute(Element_Title_1 , Element_Value_1);//名稱
+            Ename.SetAttribute(Element_Title_2, Element_Value_2);//年齡
 
             //XML內容
             M_Ename.AppendChild(Ename);//增加child
@@ -58,7 +58,7 @@ namespace belvatec
         /// XML基礎寫入：設定路徑 XML
         /// </summary>
         /// <param name="Path">Xml路徑</param>
-        public static void XML_Basic_Writing_1(string Path, string Master_Element, string Slave_Element, string Element_Title_1, string Element_Valve_1)
+        public static void XML_Basic_Writing_1(string Path, string Master_Element, string Slave_Element, string Element_Title_1, string Element_Value_1)
         {
 
 
@@ -75,7 +75,7 @@ namespace belvatec
 
             //XML內容
             XmlElement Ename = xmlDoc.CreateElement(Element_Title_1);
-            Ename.InnerText = Element_Valve_1;
+            Ename.InnerText = Element_Value_1;
             M_Ename.AppendChild(Ename);
             xmlDoc.Save(Application.dataPath + "/" + Path);//路徑設定
         }//XML基礎寫入-結束

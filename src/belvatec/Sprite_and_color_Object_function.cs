@@ -91,20 +91,20 @@ namespace belvatec
 
         //////////////////////////  Color Function ( Image)  //////////////////////////
 
-        public static void Creating_Color_Object_Image_Method_function(string Scale_Object, Color Scale_Vector)
+        public static void Creating_Color_Object_Image_Method_function(string Color_Object, Color Color_Value)
         {
             //Color change Background.
-            GameObject Bg1 = GameObject.Find(Scale_Object);
-            Bg1.GetComponent<Image>().color = Scale_Vector;
+            GameObject Bg1 = GameObject.Find(Color_Object);
+            Bg1.GetComponent<Image>().color = Color_Value;
         }
 
         //////////////////////////  Color Function (Text)  //////////////////////////
 
-        public static void Creating_Color_Object_Text_Method_function(string Scale_Object, Color Scale_Vector)
+        public static void Creating_Color_Object_Text_Method_function(string Color_Object, Color Color_Value)
         {
             //Color change Text.
-            GameObject Bg1 = GameObject.Find(Scale_Object);
-            Bg1.GetComponent<Text>().color = Scale_Vector;
+            GameObject Bg1 = GameObject.Find(Color_Object);
+            Bg1.GetComponent<Text>().color = Color_Value;
         }
     }
 }

@@ -82,8 +82,8 @@ namespace belvatec
                 GameObject SubPage_Right_02 = Instantiate(SubPage_Location_02) as GameObject;
                 SubPage_Right_02.transform.SetParent(CanvasUIContainer, false);
 
-                GameObject SubPage_Lcoation_01 = Instantiate(SubPage_Location) as GameObject;
-                SubPage_Lcoation_01.transform.SetParent(CanvasUIContainer, false);
+                GameObject SubPage_Location_first_02 = Instantiate(SubPage_Location) as GameObject;
+                SubPage_Location_first_02.transform.SetParent(CanvasUIContainer, false);
 
                 GameObject SubPage_New_02 = Instantiate(SubPageMain) as GameObject;
                 SubPage_New_02.transform.SetParent(CanvasUIContainer, false);
@@ -163,7 +163,7 @@ namespace belvatec
             }
         }
 
-        ////////////////////////// Creation of Array Ragne position function    //////////////////////////        
+        ////////////////////////// Creation of Array Range position function    //////////////////////////        
 
         public static void Creating_sort_position_method_function(List<RectTransform> List_Image, List<Vector2> List_save_Image, int Index, string check_button, int method_Selection)
         {
