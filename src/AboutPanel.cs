@@ -60,7 +60,7 @@ public class AboutPanel : MonoBehaviour
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_apstudio")
         {
             // Alpha goes back to 1 here because Start left the image transparent.
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_apstudio", "AboutPanel_Image");
             // GameObject.Find returns null when no active object has this name, and the
             // GetComponent call that follows would then throw, so "AboutPanel_Text_1" and
@@ -72,63 +72,63 @@ public class AboutPanel : MonoBehaviour
         // since the keys differ, at most one branch runs.
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_balloonhk")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_balloonhk", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_balloonhk", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_balloonhk_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_dearbell")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_dearbell", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_dearbell", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_dearbell_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_dearestgrace")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_dearestgrace", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_dearestgrace", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_dearestgrace_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_heydance")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_heydance", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_heydance", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_heydance_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_hkar")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_hkar", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_hkar", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_hkar_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_hopfimages")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_hopfimages", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_hopfimages", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_hopfimages_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_inky")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_inky", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_inky", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_inky_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_artistone")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_artistone", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_artistone", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_artistone_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_joman")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_joman", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_joman", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_joman_Eng", 0);
@@ -137,28 +137,28 @@ public class AboutPanel : MonoBehaviour
         // renaming either side must keep this pairing.
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_lungyu")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_longroyal", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_lungyu", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_lungyu_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_artisttwo")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_artisttwo", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_artisttwo", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_artisttwo_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_mijosu")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_mijosu", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_mijosu", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_mijosu_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_artistthree")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_artistthree", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_artistthree", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_artistthree_Eng", 0);
@@ -166,28 +166,28 @@ public class AboutPanel : MonoBehaviour
         // The key and the logo name differ here as well: key "image_roses" loads "logo_rfa".
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_roses")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_rfa", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_roses", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_roses_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_seekseed")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_seekseed", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_seekseed", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_seekseed_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_yeechoo")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_yeechoo", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_yeechoo", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_yeechoo_Eng", 0);
         }
         if (Connection_Bridge_Index_String_Function.Connection_point_3 == "image_wonderland")
         {
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", new Color(1, 1, 1, 1));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AboutPanel_Image", Color.white);
             Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_wonderland", "AboutPanel_Image");
             GameObject.Find("AboutPanel_Text_1").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_wonderland", 0);
             GameObject.Find("AboutPanel_Text_2").GetComponent<Text>().text = Resources_XML_system_function.XML_Advance_Reading_InnerText_3_2("XML/TextFormat", "Package", 0, "image_wonderland_Eng", 0);

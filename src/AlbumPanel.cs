@@ -47,7 +47,7 @@ public class AlbumPanel : MonoBehaviour {
 		// Each block is a separate if rather than else-if; only one can match because the key is
 		// compared for equality with a different literal each time.
 		if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_taltevex") {
-			belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function ("AlbumPanel_Image", new Color (1, 1, 1, 1));
+			belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function ("AlbumPanel_Image", Color.white);
 			belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2 ("ARStudioLogo/logo_taltevex", "AlbumPanel_Image");
 			// Image count per brand is fixed here, and a sprite resource named 1..6 must exist
 			// under ARStudio/image_taltevex.
@@ -62,7 +62,7 @@ public class AlbumPanel : MonoBehaviour {
 			}
 		}
 		if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_belnetia") {
-			belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function ("AlbumPanel_Image", new Color (1, 1, 1, 1));
+			belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function ("AlbumPanel_Image", Color.white);
 			belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2 ("ARStudioLogo/logo_belnetia", "AlbumPanel_Image");
 			for (int i = 1; i <= 5;i++){
 				belvatec.Page_And_Subpage_function.Creating_custom_SubPage_function_2 ("Prefabs/AlbumPanelImage", "SlidePanel", "AlbumPanelImage_" + i);
@@ -70,7 +70,7 @@ public class AlbumPanel : MonoBehaviour {
 			}
 		}
 		if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_qualazo") {
-			belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function ("AlbumPanel_Image", new Color (1, 1, 1, 1));
+			belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function ("AlbumPanel_Image", Color.white);
 			belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2 ("ARStudioLogo/logo_qualazo", "AlbumPanel_Image");
 			for (int i = 1; i <= 5;i++){
 				belvatec.Page_And_Subpage_function.Creating_custom_SubPage_function_2 ("Prefabs/AlbumPanelImage", "SlidePanel", "AlbumPanelImage_" + i);
@@ -78,7 +78,7 @@ public class AlbumPanel : MonoBehaviour {
 			}
 		}
 		if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_dortavik") {
-			belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function ("AlbumPanel_Image", new Color (1, 1, 1, 1));
+			belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function ("AlbumPanel_Image", Color.white);
 			belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2 ("ARStudioLogo/logo_dortavik", "AlbumPanel_Image");
 			for (int i = 1; i <= 5;i++){
 				belvatec.Page_And_Subpage_function.Creating_custom_SubPage_function_2 ("Prefabs/AlbumPanelImage", "SlidePanel", "AlbumPanelImage_" + i);
@@ -86,7 +86,7 @@ public class AlbumPanel : MonoBehaviour {
 			}
 		}
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_talravio") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_talravio", "AlbumPanel_Image");
             // This album has four images, so resources 1..4 must exist.
             for (int i = 1; i <= 4; i++)
@@ -97,11 +97,11 @@ public class AlbumPanel : MonoBehaviour {
         }
         // This brand gets only its logo; no album images are created.
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_taltaza") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_taltaza", "AlbumPanel_Image");
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_solbeno") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_solbeno", "AlbumPanel_Image");
             // Two images only, ARStudio/image_solbeno/1 and /2.
             for (int i = 1; i <= 2; i++)
@@ -111,7 +111,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_inky") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_inky", "AlbumPanel_Image");
             for (int i = 1; i <= 5; i++)
             {
@@ -120,7 +120,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_privino") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             // The logo file name differs from the album key; the logo path and the album folder
             // are set separately.
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_privinolee", "AlbumPanel_Image");
@@ -131,7 +131,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_ralvoto") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_ralvoto", "AlbumPanel_Image");
             for (int i = 1; i <= 5; i++)
             {
@@ -140,7 +140,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_alnorix") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             // The logo name does not follow the album key here either; images still come from
             // ARStudio/image_alnorix.
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_obtaren", "AlbumPanel_Image");
@@ -151,7 +151,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_ralralor") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_ralralor", "AlbumPanel_Image");
             for (int i = 1; i <= 4; i++)
             {
@@ -160,7 +160,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_teltanex") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_teltanex", "AlbumPanel_Image");
             for (int i = 1; i <= 4; i++)
             {
@@ -169,7 +169,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_quamevex") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             // The logo used is logo_zenlanex while the images come from image_quamevex.
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_zenlanex", "AlbumPanel_Image");
             for (int i = 1; i <= 5; i++)
@@ -179,7 +179,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_roses") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             // The logo used is logo_rfa while the images come from image_roses.
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_rfa", "AlbumPanel_Image");
             for (int i = 1; i <= 5; i++)
@@ -189,7 +189,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_evvidex") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_evvidex", "AlbumPanel_Image");
             // Six images, resources 1..6 under ARStudio/image_evvidex.
             for (int i = 1; i <= 6; i++)
@@ -199,7 +199,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_lordezo") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_lordezo", "AlbumPanel_Image");
             for (int i = 1; i <= 5; i++)
             {
@@ -208,7 +208,7 @@ public class AlbumPanel : MonoBehaviour {
             }
         }
         if (belvatec.Connection_Bridge_Index_String_Function.Connection_point_3 == "image_wonderland") {
-            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", new Color(1, 1, 1, 1));
+            belvatec.Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("AlbumPanel_Image", Color.white);
             belvatec.Sprite_and_color_Object_function.Creating_Sprite_function_2("ARStudioLogo/logo_wonderland", "AlbumPanel_Image");
             for (int i = 1; i <= 5; i++)
             {
