@@ -37,7 +37,7 @@ public class SceneScript : MonoBehaviour
         }
         else
         {
-            GameObject pageGO = Instantiate(page) as GameObject;
+            GameObject pageGO = Instantiate(page);
             pageGO.transform.SetParent(pageContainer.transform, false);
         }
     }
@@ -54,7 +54,7 @@ public class SceneScript : MonoBehaviour
             Destroy_Object_function.Creating_Destroy_Object_function("CheckInFormPanel");
             Sprite_and_color_Object_function.Creating_Sprite_function_4("Image/UI/ar_icon", "MeldelinButton");
             Sprite_and_color_Object_function.Creating_Sprite_function_4("Image/UI/footer", "Footer_Image");
-            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("FooterImage_01", new Color(1f,1f,1f, 1f));
+            Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("FooterImage_01", Color.white);
             Connection_Bridge_Index_Int_Function.Connection_point_1 = 0;
         }
         else
@@ -68,7 +68,7 @@ public class SceneScript : MonoBehaviour
         Destroy_Object_function.Creating_Destroy_Object_function("CheckInFormPanelInternal");
         Sprite_and_color_Object_function.Creating_Sprite_function_4("Image/UI/footer", "Footer_Image");
         Sprite_and_color_Object_function.Creating_Sprite_function_4("Image/UI/ar_icon", "MeldelinButton");
-        Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("FooterImage_01", new Color (1f,1f,1f,1f));
+        Sprite_and_color_Object_function.Creating_Color_Object_Image_Method_function("FooterImage_01", Color.white);
 
 
     }
