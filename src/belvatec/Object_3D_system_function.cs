@@ -34,7 +34,7 @@ namespace belvatec
                 for (int i = 1; i <= Quantity_number; i++)
                 {
                     // Clones are left at the root with the prefab's own transform.
-                    GameObject NewObject_01 = Instantiate(NewObject) as GameObject;
+                    GameObject NewObject_01 = Instantiate(NewObject);
                 }
             }
             else
@@ -74,8 +74,8 @@ namespace belvatec
                     // example, start 1.0 and z 0 give z values 0.8, 1.4, 1.8.
                     increase_number = increase_number - 0.2f;
                     Direction_position.z = Direction_position.z + increase_number;
-                    GameObject NewObject_01 = Instantiate(NewObject, Direction_position, Direction_Rotation) as GameObject;
-                    NewObject_01.name = "" + Name_change + "_" + (i);
+                    GameObject NewObject_01 = Instantiate(NewObject, Direction_position, Direction_Rotation);
+                    NewObject_01.name = Name_change + "_" + i;
                     // With worldPositionStays false, the given position becomes a local offset
                     // under Sub_Panel.
                     NewObject_01.transform.SetParent(Transform_Position, false);
@@ -103,8 +103,8 @@ namespace belvatec
                     Direction_position.z = Direction_position.z + increase_number;
                     // x is replaced, not offset: it is always within -0.5..0.5.
                     Direction_position.x = UnityEngine.Random.Range(-0.5f, 0.5f);
-                    GameObject NewObject_01 = Instantiate(NewObject, Direction_position, Direction_Rotation) as GameObject;
-                    NewObject_01.name = "" + Name_change + "_" + (i);
+                    GameObject NewObject_01 = Instantiate(NewObject, Direction_position, Direction_Rotation);
+                    NewObject_01.name = Name_change + "_" + i;
                     NewObject_01.transform.SetParent(Transform_Position, false);
                 }
             }
@@ -123,7 +123,7 @@ namespace belvatec
             {
                 for (int i = 1; i <= Quantity_number; i++)
                 {
-                    GameObject NewObject_01 = Instantiate(NewObject) as GameObject;
+                    GameObject NewObject_01 = Instantiate(NewObject);
                     NewObject_01.transform.SetParent(Transform_Position, false);
                 }
             }
@@ -140,7 +140,7 @@ namespace belvatec
             {
                 for (int i = 1; i <= Quantity_number; i++)
                 {
-                    GameObject NewObject_01 = Instantiate(NewObject,Direction_position,Direction_Rotation) as GameObject;
+                    GameObject NewObject_01 = Instantiate(NewObject,Direction_position,Direction_Rotation);
                     NewObject_01.transform.SetParent(Transform_Position, false);
                 }
             }
@@ -158,7 +158,7 @@ namespace belvatec
             GameObject NewObject = Resources.Load(Object_source, typeof(GameObject)) as GameObject;            
             
                 if(NewObject != null){
-                GameObject obj = Instantiate(NewObject, Direction_position,Direction_Rotation) as GameObject;
+                GameObject obj = Instantiate(NewObject, Direction_position,Direction_Rotation);
                 obj.transform.SetParent(Direction_Panel, false);
             }
             else

@@ -70,7 +70,7 @@ namespace belvatec
             {
                 // Unlike the method above, this uses no underscore separator: children are named
                 // Name1..NameN.
-                Transform obj_Array = Find_ObjectTransform.transform.Find(Object_Name_3 + "" + i);
+                Transform obj_Array = Find_ObjectTransform.transform.Find(Object_Name_3 + i);
                 List_Array.Add(obj_Array);
             }
         }
@@ -87,7 +87,7 @@ namespace belvatec
             Find_ObjectTransform.name = Object_Name_2_Name;
             for (int i = 1; i <= Last_Object; i++)
             {
-                Transform obj_Array = Find_ObjectTransform.transform.Find(Object_Name_3 + "" + i);
+                Transform obj_Array = Find_ObjectTransform.transform.Find(Object_Name_3 + i);
                 List_Array.Add(obj_Array);
             }
         }

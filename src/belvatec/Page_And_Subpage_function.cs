@@ -14,7 +14,7 @@ namespace belvatec
             GameObject NewPage = Resources.Load(Page_source, typeof(GameObject)) as GameObject;
             if (NewPage != null)
             {
-                GameObject NewPage_01 = Instantiate(NewPage) as GameObject;
+                GameObject NewPage_01 = Instantiate(NewPage);
                 NewPage_01.transform.SetParent(GameObject.Find(Panel).transform, false);
             }
             else
@@ -28,7 +28,7 @@ namespace belvatec
             GameObject NewPage = Resources.Load(Page_source, typeof(GameObject)) as GameObject;
             if (NewPage != null)
             {
-                GameObject NewPage_01 = Instantiate(NewPage) as GameObject;
+                GameObject NewPage_01 = Instantiate(NewPage);
                 NewPage_01.name = Name_change;
                 NewPage_01.transform.SetParent(GameObject.Find(Panel).transform, false);
             }
@@ -43,7 +43,7 @@ namespace belvatec
             GameObject NewPage = Resources.Load("Prefab/SubPage/" + SubPage_source, typeof(GameObject)) as GameObject;
             if (NewPage != null)
             {
-                GameObject NewPage_01 = Instantiate(NewPage) as GameObject;
+                GameObject NewPage_01 = Instantiate(NewPage);
                 NewPage_01.transform.SetParent(GameObject.Find("PageContainer").transform, false);
             }
             else
@@ -59,7 +59,7 @@ namespace belvatec
             GameObject NewPage = Resources.Load("Prefab/SubPage/" + SubPage_source, typeof(GameObject)) as GameObject;
             if (NewPage != null)
             {
-                GameObject NewPage_01 = Instantiate(NewPage) as GameObject;
+                GameObject NewPage_01 = Instantiate(NewPage);
                 NewPage_01.name = SubPage_source;
                 NewPage_01.transform.SetParent(Transform_Position, false);
             }

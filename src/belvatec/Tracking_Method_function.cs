@@ -31,13 +31,13 @@ namespace belvatec
             {
                 // Siblings are added in this order, so the main page is the last child and draws
                 // on top of both location pages.
-                GameObject SubPage_Right = Instantiate(SubPage_Location_02) as GameObject;
+                GameObject SubPage_Right = Instantiate(SubPage_Location_02);
                 SubPage_Right.transform.SetParent(PageContainer, false);
 
-                GameObject SubPage_Location_first = Instantiate(SubPage_Location) as GameObject;
+                GameObject SubPage_Location_first = Instantiate(SubPage_Location);
                 SubPage_Location_first.transform.SetParent(PageContainer, false);
 
-                GameObject SubPage_New = Instantiate(SubPageMain) as GameObject;
+                GameObject SubPage_New = Instantiate(SubPageMain);
                 SubPage_New.transform.SetParent(PageContainer, false);
             }
 
@@ -79,13 +79,13 @@ namespace belvatec
             // scene instead of only under "Canvas".
             if (SubPageMain != null && SubPage_Location != null && SubPage_Location_02 != null && SubPage_New == null && SubPage_location_01 == null && SubPage_location_02 == null)
             {
-                GameObject SubPage_Right_02 = Instantiate(SubPage_Location_02) as GameObject;
+                GameObject SubPage_Right_02 = Instantiate(SubPage_Location_02);
                 SubPage_Right_02.transform.SetParent(CanvasUIContainer, false);
 
-                GameObject SubPage_Location_first_02 = Instantiate(SubPage_Location) as GameObject;
+                GameObject SubPage_Location_first_02 = Instantiate(SubPage_Location);
                 SubPage_Location_first_02.transform.SetParent(CanvasUIContainer, false);
 
-                GameObject SubPage_New_02 = Instantiate(SubPageMain) as GameObject;
+                GameObject SubPage_New_02 = Instantiate(SubPageMain);
                 SubPage_New_02.transform.SetParent(CanvasUIContainer, false);
             }
 
