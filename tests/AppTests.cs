@@ -1,5 +1,4 @@
-// The app's jobs (shared/jobs.md 1 to 13), run from the main scene the Player builds, through the
-// Player's own commands.
+// The app's pages, run from the main scene the Player builds, through the Player's own commands.
 using System;
 using System.IO;
 using System.Linq;

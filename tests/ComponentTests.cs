@@ -1,5 +1,5 @@
-// Components that other scenes carry (shared/jobs.md 14 to 23), each on a GameObject of its own,
-// driven by the frame loop; and the phone helpers.
+// Components that other scenes carry, each on a GameObject of its own, driven by the frame loop;
+// and the phone helpers.
 using System;
 using System.IO;
 using System.Xml;

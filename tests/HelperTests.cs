@@ -1,4 +1,4 @@
-// The shared helpers of namespace belvatec (shared/jobs.md 24 to 40), by their public calls.
+// The shared helpers of namespace belvatec, by their public calls.
 using System;
 using System.Collections.Generic;
 using System.IO;
