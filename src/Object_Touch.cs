@@ -20,10 +20,10 @@ public class Object_Touch : MonoBehaviour , IDragHandler, IPointerUpHandler, IPo
     public bool Automatic = false;
     public float TimeSwipe;
     int SlideControl_Index = 1;
-    int IsIndex;
+    int Last_SlideControl_Index;
     int AutoSlideControl_Index;
     int AutoSlideControl_I ;
-    float number;
+    float Panel_X;
     bool Touching;
     bool AutoSlide_Paused;
     void Start()
@@ -116,8 +116,8 @@ public class Object_Touch : MonoBehaviour , IDragHandler, IPointerUpHandler, IPo
                     {
                         // Moves a tenth of the remaining gap per frame, scaled by deltaTime,
                         // toward the chosen item.
-                        number = Mathf.Lerp(GameObject.Find(Panel.name).GetComponent<RectTransform>().localPosition.x, Position[i], Time.deltaTime * 10f);
-                        Object_2D_Control_function.Creating_position_Object_function_2(Panel.name, new Vector2(number, 0));
+                        Panel_X = Mathf.Lerp(GameObject.Find(Panel.name).GetComponent<RectTransform>().localPosition.x, Position[i], Time.deltaTime * 10f);
+                        Object_2D_Control_function.Creating_position_Object_function_2(Panel.name, new Vector2(Panel_X, 0));
                     }
                 }
             }
@@ -151,10 +151,10 @@ public class Object_Touch : MonoBehaviour , IDragHandler, IPointerUpHandler, IPo
     /// </summary>
     void AutoSlideControl()
     {
-        if (IsIndex != SlideControl_Index)
+        if (Last_SlideControl_Index != SlideControl_Index)
         {
             AutoSlideControl_Index = SlideControl_Index;
-            IsIndex = SlideControl_Index;
+            Last_SlideControl_Index = SlideControl_Index;
         }
         if (Touching == false && AutoSlide_Paused == false)
         {

@@ -11,7 +11,7 @@ public class SlidePanel : MonoBehaviour
     public string[] Image = new string[5];
     int AutoSlideControl_Index;
     int SlideControl_Index;
-    int IsIndex;
+    int Last_SlideControl_Index;
     float answer;
     void Start()
     {
@@ -58,10 +58,10 @@ public class SlidePanel : MonoBehaviour
     /// </summary>
     void AutoSlideControl()
     {
-        if (IsIndex != SlideControl_Index)
+        if (Last_SlideControl_Index != SlideControl_Index)
         {
             AutoSlideControl_Index = SlideControl_Index;
-            IsIndex = SlideControl_Index;
+            Last_SlideControl_Index = SlideControl_Index;
         }
         if (AutoSlideControl_Index == 0)
         {
